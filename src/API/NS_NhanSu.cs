@@ -8,7 +8,7 @@ using WCF.Controllers;
 
 namespace WCF.API
 {
-    public class NS_NhanSu : NS_NhanSu_I
+    public partial class NS_NhanSu : NS_NhanSu_I
     {
 
         public mHT_Success AddUser(mNS_ThongTinNhanVien_AddUser_input model)

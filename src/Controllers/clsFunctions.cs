@@ -60,7 +60,9 @@ namespace WCF.Controllers
         {
             try
             {
-                SqlDataAdapter adap = new SqlDataAdapter(sqlText, kn);
+                System.Data.Common.DbDataAdapter adap = dbDataContext.Provider.CreateDataAdapter();
+                adap.SelectCommand = dbDataContext.KetNoi(kn).CreateCommand();
+                adap.SelectCommand.CommandText = sqlText;
                 DataTable thisData = new DataTable();
                 adap.Fill(thisData);
 

@@ -24,7 +24,30 @@ namespace WCF.Models
 		/// </summary>
 		public static dbDataContext New()
 		{
-			return new dbDataContext(kn);			
+			return new dbDataContext(KetNoi(kn));
+		}
+
+		/// <summary>
+		/// The ADO.NET provider named by the providerName of QuanLyTrangTraiConnectionString
+		/// (SQL Server's own when the entry names none).
+		/// </summary>
+		public static System.Data.Common.DbProviderFactory Provider
+		{
+			get
+			{
+				var cs = global::System.Configuration.ConfigurationManager.ConnectionStrings["QuanLyTrangTraiConnectionString"];
+				return System.Data.Common.DbProviderFactories.GetFactory(cs == null || string.IsNullOrEmpty(cs.ProviderName) ? "System.Data.SqlClient" : cs.ProviderName);
+			}
+		}
+
+		/// <summary>
+		/// A new, closed connection of that provider to the given connection string.
+		/// </summary>
+		public static System.Data.Common.DbConnection KetNoi(string connection)
+		{
+			var cn = Provider.CreateConnection();
+			cn.ConnectionString = connection;
+			return cn;
 		}
 		/// <summary>
 		/// Reads the connection string from the application's configuration file. If the

@@ -1,0 +1,166 @@
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Data;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.ComponentModel;
+using System;
+
+namespace WCF.Models
+{
+	/// <summary>
+	/// A forklift permit of a staff member; its vehicles are tbNS_XN_CapPhepChiTIet rows. No operation reads it.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.tbNS_XN_CapPhep")]
+	public partial class tbNS_XN_CapPhep : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _id;
+		
+		private int _idNhanVien;
+		
+		private EntitySet<tbNS_XN_CapPhepChiTIet> _tbNS_XN_CapPhepChiTIets;
+		
+		private EntityRef<tbNS_NV_NhanVien> _tbNS_NV_NhanVien;
+		
+    #region Extensibility Method Definitions
+    partial void OnCreated();
+    partial void OnidChanging(int value);
+    partial void OnidChanged();
+    partial void OnidNhanVienChanging(int value);
+    partial void OnidNhanVienChanged();
+    #endregion
+		
+		public tbNS_XN_CapPhep()
+		{
+			this._tbNS_XN_CapPhepChiTIets = new EntitySet<tbNS_XN_CapPhepChiTIet>(new Action<tbNS_XN_CapPhepChiTIet>(this.attach_tbNS_XN_CapPhepChiTIets), new Action<tbNS_XN_CapPhepChiTIet>(this.detach_tbNS_XN_CapPhepChiTIets));
+			this._tbNS_NV_NhanVien = default(EntityRef<tbNS_NV_NhanVien>);
+			OnCreated();
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int id
+		{
+			get
+			{
+				return this._id;
+			}
+			set
+			{
+				if ((this._id != value))
+				{
+					this.OnidChanging(value);
+					this.SendPropertyChanging();
+					this._id = value;
+					this.SendPropertyChanged("id");
+					this.OnidChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idNhanVien", DbType="Int NOT NULL")]
+		public int idNhanVien
+		{
+			get
+			{
+				return this._idNhanVien;
+			}
+			set
+			{
+				if ((this._idNhanVien != value))
+				{
+					if (this._tbNS_NV_NhanVien.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.OnidNhanVienChanging(value);
+					this.SendPropertyChanging();
+					this._idNhanVien = value;
+					this.SendPropertyChanged("idNhanVien");
+					this.OnidNhanVienChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="tbNS_XN_CapPhep_tbNS_XN_CapPhepChiTIet", Storage="_tbNS_XN_CapPhepChiTIets", ThisKey="id", OtherKey="idCapPhep")]
+		public EntitySet<tbNS_XN_CapPhepChiTIet> tbNS_XN_CapPhepChiTIets
+		{
+			get
+			{
+				return this._tbNS_XN_CapPhepChiTIets;
+			}
+			set
+			{
+				this._tbNS_XN_CapPhepChiTIets.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="tbNS_NV_NhanVien_tbNS_XN_CapPhep", Storage="_tbNS_NV_NhanVien", ThisKey="idNhanVien", OtherKey="id", IsForeignKey=true)]
+		public tbNS_NV_NhanVien tbNS_NV_NhanVien
+		{
+			get
+			{
+				return this._tbNS_NV_NhanVien.Entity;
+			}
+			set
+			{
+				tbNS_NV_NhanVien previousValue = this._tbNS_NV_NhanVien.Entity;
+				if (((previousValue != value) 
+							|| (this._tbNS_NV_NhanVien.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._tbNS_NV_NhanVien.Entity = null;
+						previousValue.tbNS_XN_CapPheps.Remove(this);
+					}
+					this._tbNS_NV_NhanVien.Entity = value;
+					if ((value != null))
+					{
+						value.tbNS_XN_CapPheps.Add(this);
+						this._idNhanVien = value.id;
+					}
+					else
+					{
+						this._idNhanVien = default(int);
+					}
+					this.SendPropertyChanged("tbNS_NV_NhanVien");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_tbNS_XN_CapPhepChiTIets(tbNS_XN_CapPhepChiTIet entity)
+		{
+			this.SendPropertyChanging();
+			entity.tbNS_XN_CapPhep = this;
+		}
+		
+		private void detach_tbNS_XN_CapPhepChiTIets(tbNS_XN_CapPhepChiTIet entity)
+		{
+			this.SendPropertyChanging();
+			entity.tbNS_XN_CapPhep = null;
+		}
+	}
+}
