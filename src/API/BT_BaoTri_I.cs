@@ -12,15 +12,15 @@ namespace WCF.API
         [OperationContract] mBT_ThongTinPhieuYeuCau ThongTinPhieuYeuCau(string idPhieu);
         
         [WebInvoke(Method = "GET", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "DuyetPhieuYeuCau_TBP/{idNhanVien}/{idPhieuYeuCau}")]
-        mHT_Success DuyetPhieuYeuCau_TBP(string idNhanVien, string idPhieuYeuCau);
+        [OperationContract] mHT_Success DuyetPhieuYeuCau_TBP(string idNhanVien, string idPhieuYeuCau);
         
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "DuyetPhieuYeuCau_TBPBT/{idNhanVien}/{idPhieuYeuCau}")]
-        mHT_Success DuyetPhieuYeuCau_TBPBT(string idNhanVien, string idPhieuYeuCau, mBT_PhieuYeuCau_DuyetPhieuYeuCau_TBPBT thongtin);
+        [OperationContract] mHT_Success DuyetPhieuYeuCau_TBPBT(string idNhanVien, string idPhieuYeuCau, mBT_PhieuYeuCau_DuyetPhieuYeuCau_TBPBT thongtin);
         
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "DuyetPhieuYeuCau_NTH/{idNhanVien}/{idPhieuYeuCau}")]
-        mHT_Success DuyetPhieuYeuCau_NTH(string idNhanVien, string idPhieuYeuCau,mBT_PhieuYeuCau_DuyetPhieuYeuCau_NTH nth);
+        [OperationContract] mHT_Success DuyetPhieuYeuCau_NTH(string idNhanVien, string idPhieuYeuCau,mBT_PhieuYeuCau_DuyetPhieuYeuCau_NTH nth);
         
         [WebInvoke(Method = "GET", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "HoanDuyetPhieuYeuCau/{idNhanVien}/{idPhieuYeuCau}")]
-        mHT_Success HoanDuyetPhieuYeuCau(string idNhanVien, string idPhieuYeuCau);
+        [OperationContract] mHT_Success HoanDuyetPhieuYeuCau(string idNhanVien, string idPhieuYeuCau);
     }
 }

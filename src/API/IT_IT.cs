@@ -267,7 +267,7 @@ namespace WCF.API
                 }
                 tbNS_NV_NhanVien user = clsBaoMat.checkLogin(db, model.checkLogin.username, model.checkLogin.password);
                 tbIT_PhieuYeuCau phieu = KiemTraDuLieu_PhieuYeuCauIT(db, model, false, user);
-                if (phieu.idNguoiTao != user.id)
+                if (db.tbIT_PhieuYeuCaus.Single(p => p.id == model.idPhieu).idNguoiTao != user.id)
                 {
                     if (!clsBaoMat.Quyen_Sua(db, user.id, "Views.IT.ucIT_PhieuYeuCau"))
                         throw new Exception("Bạn không có quyền sửa phiếu giùm người khác.");

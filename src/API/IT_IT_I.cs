@@ -24,16 +24,16 @@ namespace WCF.API
         [OperationContract] mHT_Success PhieuYeuCauIT_XoaPhieu(mIT_PhieuYeuCauIT_CapNhat model);
         
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "PhieuYeuCauIT_DanhSachPhieu")]
-        mKT_lsPhieuYeuCauIT_output PhieuYeuCauIT_DanhSachPhieu(mIT_lsPhieuYeuCauIT_input model);
+        [OperationContract] mKT_lsPhieuYeuCauIT_output PhieuYeuCauIT_DanhSachPhieu(mIT_lsPhieuYeuCauIT_input model);
         
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "PhieuYeuCauIT_ThongTin")]
-        mKT_ThongTinPhieuYeuCauIT_output PhieuYeuCauIT_ThongTin(mKT_ThongTinPhieuYeuCauIT_input model);
+        [OperationContract] mKT_ThongTinPhieuYeuCauIT_output PhieuYeuCauIT_ThongTin(mKT_ThongTinPhieuYeuCauIT_input model);
         
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "PhieuYeuCauIT_DuyetPhieu")]
-        mHT_Success PhieuYeuCauIT_DuyetPhieu(mIT_PhieuYeuCauIT_DuyetPhieu_input model);
+        [OperationContract] mHT_Success PhieuYeuCauIT_DuyetPhieu(mIT_PhieuYeuCauIT_DuyetPhieu_input model);
         
         [WebInvoke(Method = "POST", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "PhieuYeuCauIT_HoanDuyetPhieu")]
-        mHT_Success PhieuYeuCauIT_HoanDuyetPhieu(mIT_PhieuYeuCauIT_HoanDuyetPhieu_input model);
+        [OperationContract] mHT_Success PhieuYeuCauIT_HoanDuyetPhieu(mIT_PhieuYeuCauIT_HoanDuyetPhieu_input model);
         
         
         

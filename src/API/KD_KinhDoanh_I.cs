@@ -54,12 +54,12 @@ namespace WCF.API
         [WebInvoke(Method = "POST", UriTemplate = "PhieuXuatHang_ThongTin", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         mTD_ThongTinPhieuXuatHang_output PhieuXuatHang_ThongTin(mTD_ThongTinPhieuXuatHang_input model);
         [WebInvoke(Method = "POST", UriTemplate = "PhieuXuatHang_DuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success PhieuXuatHang_DuyetPhieu(mKD_PhieuXuatHang_DuyetPhieu_input model);
+        [OperationContract] mHT_Success PhieuXuatHang_DuyetPhieu(mKD_PhieuXuatHang_DuyetPhieu_input model);
         [WebInvoke(Method = "POST", UriTemplate = "PhieuXuatHang_HoanDuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success PhieuXuatHang_HoanDuyetPhieu(mKD_PhieuXuatHang_HoanDuyetPhieu_input model);
+        [OperationContract] mHT_Success PhieuXuatHang_HoanDuyetPhieu(mKD_PhieuXuatHang_HoanDuyetPhieu_input model);
         [WebInvoke(Method = "POST", UriTemplate = "PhieuXuatHang_SuaPhieuDaDuyet", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success PhieuXuatHang_SuaPhieuDaDuyet(mKD_PhieuXuatHang_CapNhat model);
+        [OperationContract] mHT_Success PhieuXuatHang_SuaPhieuDaDuyet(mKD_PhieuXuatHang_CapNhat model);
         [WebInvoke(Method = "POST", UriTemplate = "PhieuXuatHang_SuaChiTietPhieuDaDuyet", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success PhieuXuatHang_SuaChiTietPhieuDaDuyet(mKD_PhieuXuatHang_SuaChiTietPhieuDaDuyet_input model);
+        [OperationContract] mHT_Success PhieuXuatHang_SuaChiTietPhieuDaDuyet(mKD_PhieuXuatHang_SuaChiTietPhieuDaDuyet_input model);
     }
 }

@@ -780,7 +780,7 @@ namespace WCF.API
                         mKHO_PhieuNhapKhoChiTiet_output ct = new mKHO_PhieuNhapKhoChiTiet_output();
                         ct.idChiTiet = dr["id"];
                         ct.idPhieuNhapKho = dr["idNhapKho"];
-                        ct.DonDatHang = Convert.ToDateTime(dr["NgayNhap"]).ToString("dd/MM/yyyy");
+                        ct.DonDatHang = dr["DonDatHang"];
                         ct.idHangHoa = dr["idHangHoa"];
                         ct.MaHangHoa = dr["MaHangHoa"];
                         ct.TenHangHoa = dr["TenHangHoa"];

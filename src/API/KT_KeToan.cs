@@ -422,14 +422,14 @@ namespace WCF.API
                 }
                 tbNS_NV_NhanVien user = clsBaoMat.checkLogin(db, model.checkLogin.username, model.checkLogin.password);
                 var _pyctt = KiemTraDuLieu_YeuCauThanhToan(db, model, false, user);
-                if (_pyctt.idNguoiTao != user.id)
+                if (db.tbKT_PhieuYeuCauThanhToans.Single(p => p.id == model.idPhieu).idNguoiTao != user.id)
                 {
                     if (!clsBaoMat.Quyen_Sua(db, user.id, "Views.KeToan.ucKT_PhieuYeuCauThanhToan"))
                         throw new Exception("Bạn không có quyền sửa phiếu YCTT giùm người khác.");
                 }
                 else
                 {
-                    if (_pyctt.idNguoiYeuCau != user.id && !clsBaoMat.Quyen_Sua(db, user.id, "Views.MuaHang.ucKT_PhieuYeuCauThanhToan"))
+                    if (_pyctt.idNguoiYeuCau != user.id && !clsBaoMat.Quyen_Sua(db, user.id, "Views.KeToan.ucKT_PhieuYeuCauThanhToan"))
                         throw new Exception("Bạn không có quyền sửa phiếu YCTT giùm người khác.");
                 }
 
@@ -714,7 +714,7 @@ namespace WCF.API
                     var chungTu = db.tbKT_PhieuYeuCauThanhToan_ChungTus.Where(p => p.idPhieuYeuCauThanhToan == phieu.id).ToList();
                     foreach (var chungTu1 in chungTu)
                     {
-                        if (phieu.id.ToString() + "_" + item.TenTapTin.ToString() == Path.GetFileName(chungTu1.DuongDanTapTin))
+                        if (phieu.id.ToString() + "_" + clsFunctions.ChuyenKhongDau(item.TenTapTin) == Path.GetFileName(chungTu1.DuongDanTapTin))
                         {
                             throw new Exception("Lỗi trùng tên tập tin đinh kèm: " + item.TenTapTin.Trim());
                         }
@@ -1308,7 +1308,7 @@ namespace WCF.API
                 }
                 tbNS_NV_NhanVien user = clsBaoMat.checkLogin(db, model.checkLogin.username, model.checkLogin.password);
                 var _deNghiTamUng = KiemTraDuLieu_DeNghiTamUng(db, model, false, user);
-                if (_deNghiTamUng.idNguoiTao != user.id)
+                if (db.tbKT_PhieuDeNghiTamUngs.Single(p => p.id == model.idPhieu).idNguoiTao != user.id)
                 {
                     if (!clsBaoMat.Quyen_Sua(db, user.id, "Views.KeToan.ucKT_PhieuDeNghiTamUng"))
                         throw new Exception("Bạn không có quyền sửa phiếu DNTU giùm người khác.");
@@ -1531,7 +1531,7 @@ namespace WCF.API
                     throw new Exception("Phiếu đã duyệt nên không thể cập nhật.");
                 }
 
-                if (phieu.idNguoiTao != user.id && !clsBaoMat.Quyen_Sua(db, user.id, "Views.MuaHang.ucKT_PhieuDeNghiTamUng"))
+                if (phieu.idNguoiTao != user.id && !clsBaoMat.Quyen_Sua(db, user.id, "Views.KeToan.ucKT_PhieuDeNghiTamUng"))
                 {
                     throw new Exception("Bạn không có quyền cập nhật phiếu của người khác.");
                 }
@@ -1567,7 +1567,7 @@ namespace WCF.API
                     var chungTu = db.tbKT_PhieuDeNghiTamUng_ChungTus.Where(p => p.idDeNghiTamUng == phieu.id).ToList();
                     foreach (var chungTu1 in chungTu)
                     {
-                        if (phieu.id.ToString() + "_" + item.TenTapTin.ToString() == Path.GetFileName(chungTu1.DuongDanTapTin))
+                        if (phieu.id.ToString() + "_" + clsFunctions.ChuyenKhongDau(item.TenTapTin) == Path.GetFileName(chungTu1.DuongDanTapTin))
                         {
                             throw new Exception("Lỗi trùng tên tập tin đinh kèm: " + item.TenTapTin.Trim());
                         }
@@ -1985,7 +1985,7 @@ namespace WCF.API
                     phieu.KeToan_NgayDuyet = DateTime.Now;
                 }
                 db.SubmitChanges();
-                clsFunctions.Logs(idNhanVien, "Duyệt PYCTT", "Mã phiếu: " + phieu.MaPhieu);
+                clsFunctions.Logs(idNhanVien, "Duyệt PDNTU", "Mã phiếu: " + phieu.MaPhieu);
 
                 eModel.Success = true;
                 eModel.Message = "Duyệt phiếu thành công";

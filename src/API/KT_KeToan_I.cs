@@ -56,16 +56,16 @@ namespace WCF.API
 
         //Duyệt phiếu
         [WebInvoke(Method = "POST", UriTemplate = "PhieuYeuCauThanhToan_DanhSachPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mKT_lsPhieuYeuCauThanhToan_output PhieuYeuCauThanhToan_DanhSachPhieu(Models.mKT_lsPhieuYeuCauThanhToan_input model);
+        [OperationContract] Models.mKT_lsPhieuYeuCauThanhToan_output PhieuYeuCauThanhToan_DanhSachPhieu(Models.mKT_lsPhieuYeuCauThanhToan_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuYeuCauThanhToan_ThongTin", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mKT_ThongTinPhieuYeuCauThanhToan_output PhieuYeuCauThanhToan_ThongTin(Models.mKT_ThongTinPhieuYeuCauThanhToan_input model);
+        [OperationContract] Models.mKT_ThongTinPhieuYeuCauThanhToan_output PhieuYeuCauThanhToan_ThongTin(Models.mKT_ThongTinPhieuYeuCauThanhToan_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuYeuCauThanhToan_DuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success PhieuYeuCauThanhToan_DuyetPhieu(Models.mKT_PhieuYeuCauThanhToan_DuyetPhieu_input model);
+        [OperationContract] Models.mHT_Success PhieuYeuCauThanhToan_DuyetPhieu(Models.mKT_PhieuYeuCauThanhToan_DuyetPhieu_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuYeuCauThanhToan_HoanDuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success PhieuYeuCauThanhToan_HoanDuyetPhieu(Models.mKT_PhieuYeuCauThanhToan_HoanDuyetPhieu_input model);
+        [OperationContract] Models.mHT_Success PhieuYeuCauThanhToan_HoanDuyetPhieu(Models.mKT_PhieuYeuCauThanhToan_HoanDuyetPhieu_input model);
 
         //      ***Phiếu đề nghị tạm ứng
         //tạo phiếu
@@ -92,16 +92,16 @@ namespace WCF.API
 
         //duyệt phiếu
         [WebInvoke(Method = "POST", UriTemplate = "PhieuDeNghiTamUng_DanhSachPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mKT_lsPhieuDeNghiTamUng_output PhieuDeNghiTamUng_DanhSachPhieu(Models.mKT_lsPhieuDeNghiTamUng_input model);
+        [OperationContract] Models.mKT_lsPhieuDeNghiTamUng_output PhieuDeNghiTamUng_DanhSachPhieu(Models.mKT_lsPhieuDeNghiTamUng_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuDeNghiTamUng_ThongTin", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mKT_ThongTinPhieuDeNghiTamUng_output PhieuDeNghiTamUng_ThongTin(Models.mKT_ThongTinPhieuDeNghiTamUng_input model);
+        [OperationContract] Models.mKT_ThongTinPhieuDeNghiTamUng_output PhieuDeNghiTamUng_ThongTin(Models.mKT_ThongTinPhieuDeNghiTamUng_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuDeNghiTamUng_DuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success PhieuDeNghiTamUng_DuyetPhieu(Models.mKT_PhieuDeNghiTamUng_DuyetPhieu_input model);
+        [OperationContract] Models.mHT_Success PhieuDeNghiTamUng_DuyetPhieu(Models.mKT_PhieuDeNghiTamUng_DuyetPhieu_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuDeNghiTamUng_HoanDuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success PhieuDeNghiTamUng_HoanDuyetPhieu(Models.mKT_PhieuDeNghiTamUng_HoanDuyetPhieu_input model);
+        [OperationContract] Models.mHT_Success PhieuDeNghiTamUng_HoanDuyetPhieu(Models.mKT_PhieuDeNghiTamUng_HoanDuyetPhieu_input model);
 
         //**********************************************
         //      ****** Báo mạng tin học ******
@@ -109,11 +109,11 @@ namespace WCF.API
 
         //Duyệt Phiếu đề nghị tạm ứng
         [WebInvoke(Method = "GET", UriTemplate = "DuyetPhieuDNTU/{idNhanVien}/{idPhieuDNTU}/{BoPhanDuyet}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success DuyetPhieuDNTU(String idNhanVien, String idPhieuDNTU, string BoPhanDuyet);
+        [OperationContract] Models.mHT_Success DuyetPhieuDNTU(String idNhanVien, String idPhieuDNTU, string BoPhanDuyet);
 
         //Hoàn duyệt Phiếu đề nghị tạm ứng
         [WebInvoke(Method = "GET", UriTemplate = "HoanDuyetPhieuDNTU/{idNhanVien}/{idPhieuDNTU}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success HoanDuyetPhieuDNTU(String idNhanVien, String idPhieuDNTU);
+        [OperationContract] Models.mHT_Success HoanDuyetPhieuDNTU(String idNhanVien, String idPhieuDNTU);
 
 
     }

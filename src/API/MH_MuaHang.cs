@@ -432,7 +432,7 @@ namespace WCF.API
                 }
                 tbNS_NV_NhanVien nhanVien = clsBaoMat.checkLogin(db, model.checkLogin.username, model.checkLogin.password);
                 tbMH_PhieuYeuCauMuaHang tbMH_PhieuYeuCauMuaHang = KiemTraDuLieu_YeuCauMuaHang(db, model,false, nhanVien);
-                if (tbMH_PhieuYeuCauMuaHang.idNguoiTao!=nhanVien.id)
+                if (db.tbMH_PhieuYeuCauMuaHangs.Single(p => p.id == model.idPhieu).idNguoiTao!=nhanVien.id)
                 {
                     if (clsBaoMat.Quyen_Sua(db, nhanVien.id, "Views.MuaHang.ucMH_PhieuYeuCauMuaHang") == false)
                         throw (new Exception("Bạn không có quyền sửa phiếu YCMH giùm người khác."));

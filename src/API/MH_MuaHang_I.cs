@@ -58,13 +58,13 @@ namespace WCF.API
         Models.mMH_ThongTinPhieuYeuCauMuaHang_output PhieuYeuCauMuaHang_ThongTin(Models.mMH_ThongTinPhieuYeuCauMuaHang_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuYeuCauMuaHang_DuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success PhieuYeuCauMuaHang_DuyetPhieu(Models.mMH_PhieuYeuCauMuaHang_DuyetPhieu_input model);
+        [OperationContract] Models.mHT_Success PhieuYeuCauMuaHang_DuyetPhieu(Models.mMH_PhieuYeuCauMuaHang_DuyetPhieu_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuYeuCauMuaHang_HoanDuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success PhieuYeuCauMuaHang_HoanDuyetPhieu(Models.mMH_PhieuYeuCauMuaHang_HoanDuyetPhieu_input model);
+        [OperationContract] Models.mHT_Success PhieuYeuCauMuaHang_HoanDuyetPhieu(Models.mMH_PhieuYeuCauMuaHang_HoanDuyetPhieu_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "PhieuYeuCauMuaHang_ThongKe_KhuVuc_TienTe", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mMH_PhieuYeuCauMuaHang_ThongKe_output PhieuYeuCauMuaHang_ThongKe_KhuVuc_TienTe(Models.mMH_PhieuYeuCauMuaHang_ThongKe_input model);
+        [OperationContract] Models.mMH_PhieuYeuCauMuaHang_ThongKe_output PhieuYeuCauMuaHang_ThongKe_KhuVuc_TienTe(Models.mMH_PhieuYeuCauMuaHang_ThongKe_input model);
         //**********************************************
         //          ****NHẬN HÀNG -  MLNS: 0123****
         //**********************************************
@@ -82,18 +82,18 @@ namespace WCF.API
 
         //Duyệt Phiếu nhận hàng của Giám Đốc, người phụ trách bộ phận
         [WebInvoke(Method = "GET", UriTemplate = "DuyetPhieuNhanHang/{idNhanVien}/{idPhieuNhanHang}/{BoPhanDuyet}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success DuyetPhieuNhanHang(String idNhanVien, String idPhieuNhanHang, string BoPhanDuyet);
+        [OperationContract] Models.mHT_Success DuyetPhieuNhanHang(String idNhanVien, String idPhieuNhanHang, string BoPhanDuyet);
 
         //Duyệt Phiếu nhận hàng QC
         [WebInvoke(Method = "POST", UriTemplate = "DuyetPhieuNhanHangQC/{idNhanVien}/{idPhieuNhanHangChiTiet}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success DuyetPhieuNhanHangQC(String idNhanVien, String idPhieuNhanHangChiTiet, Models.mMH_PhieuNhanHang_QuyenDuyet_QCKetLuan KL);
+        [OperationContract] Models.mHT_Success DuyetPhieuNhanHangQC(String idNhanVien, String idPhieuNhanHangChiTiet, Models.mMH_PhieuNhanHang_QuyenDuyet_QCKetLuan KL);
 
         //Hoàn duyệt Phiếu nhận hàng
         [WebInvoke(Method = "GET", UriTemplate = "HoanDuyetPhieuNhanHang/{idNhanVien}/{idPhieuNhanHang}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success HoanDuyetPhieuNhanHang(String idNhanVien, String idPhieuNhanHang);
+        [OperationContract] Models.mHT_Success HoanDuyetPhieuNhanHang(String idNhanVien, String idPhieuNhanHang);
 
         //Hoàn duyệt Phiếu nhận hàng QC
         [WebInvoke(Method = "GET", UriTemplate = "HoanDuyetPhieuNhanHangQC/{idNhanVien}/{idPhieuNhanHangChiTiet}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        Models.mHT_Success HoanDuyetPhieuNhanHangQC(String idNhanVien, String idPhieuNhanHangChiTiet);
+        [OperationContract] Models.mHT_Success HoanDuyetPhieuNhanHangQC(String idNhanVien, String idPhieuNhanHangChiTiet);
     }
 }

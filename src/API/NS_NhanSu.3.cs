@@ -34,7 +34,7 @@ namespace WCF.API
                     mNS_DonXinNghiPhep_NguoiCoQuyenDuyet tbM = new Models.mNS_DonXinNghiPhep_NguoiCoQuyenDuyet();
                     tbM.idNhanVien = tbQC.idNhanVien;
                     tbM.MaNhanVien = tbQC.tbNS_NV_NhanVien.MaNhanVien;
-                    tbM.MaNhanVien = tbQC.tbNS_NV_NhanVien.TenNhanVien;
+                    tbM.TenNhanVien = tbQC.tbNS_NV_NhanVien.TenNhanVien;
                     kq.lsNguoiCoQuyenDuyet.Add(tbM);
                 }
 

@@ -75,63 +75,63 @@ namespace WCF.API
         /// the route and fail to match.
         /// </summary>
         [WebInvoke(Method = "GET", UriTemplate = "DuyetDonXinNghiPhep/{idNhanVien}/{idDonXinNghiPhep}/{duyet}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success DuyetDonXinNghiPhep(string idNhanVien, string idDonXinNghiPhep, string duyet);
+        [OperationContract] mHT_Success DuyetDonXinNghiPhep(string idNhanVien, string idDonXinNghiPhep, string duyet);
 
         /// <summary>
         /// This reverses an approval. It takes no {duyet} segment, so its path has one segment
         /// fewer than the approve route.
         /// </summary>
         [WebInvoke(Method = "GET", UriTemplate = "HoanDuyetDonXinNghiPhep/{idNhanVien}/{idDonXinNghiPhep}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success HoanDuyetDonXinNghiPhep(string idNhanVien, string idDonXinNghiPhep);
+        [OperationContract] mHT_Success HoanDuyetDonXinNghiPhep(string idNhanVien, string idDonXinNghiPhep);
 
         /// <summary>
         /// This mixes a path variable with a body: the creator id comes from the URI and the
         /// request details from the JSON body.
         /// </summary>
         [WebInvoke(Method = "POST", UriTemplate = "ThemDonXinNghiPhep/{idNguoiTao}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success ThemDonXinNghiPhep(string idNguoiTao, mNS_ThongTinDonXinNghiPhep tt);
+        [OperationContract] mHT_Success ThemDonXinNghiPhep(string idNguoiTao, mNS_ThongTinDonXinNghiPhep tt);
 
         /// <summary>
         /// The updater and the request id both come from the path, so the id in the body is not the
         /// one used to pick the record.
         /// </summary>
         [WebInvoke(Method = "POST", UriTemplate = "SuaDonXinNghiPhep/{idNguoiCapNhat}/{idDXNP}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success SuaDonXinNghiPhep(string idNguoiCapNhat, string idDXNP, mNS_ThongTinDonXinNghiPhep tt);
+        [OperationContract] mHT_Success SuaDonXinNghiPhep(string idNguoiCapNhat, string idDXNP, mNS_ThongTinDonXinNghiPhep tt);
 
         /// <summary>
         /// This delete endpoint takes both ids from the path and sends no body.
         /// </summary>
         [WebInvoke(Method = "GET", UriTemplate = "XoaDonXinNghiPhep/{idNguoiXoa}/{idDXNP}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success XoaDonXinNghiPhep(string idNguoiXoa, string idDXNP);
+        [OperationContract] mHT_Success XoaDonXinNghiPhep(string idNguoiXoa, string idDXNP);
 
         /// <summary>
         /// From here down, the leave operations use POST with one input model. They sit alongside
         /// the path-based routes above, under different UriTemplates, so both sets stay reachable.
         /// </summary>
         [WebInvoke(Method = "POST", UriTemplate = "DonXinNghiPhep_DanhSach", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)] 
-        mNS_NghiPhep_DanhSach_output DonXinNghiPhep_DanhSach(mNS_NghiPhep_DanhSach_input model);
+        [OperationContract] mNS_NghiPhep_DanhSach_output DonXinNghiPhep_DanhSach(mNS_NghiPhep_DanhSach_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "DonXinNghiPhep_ThongTin", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)] 
-        mNS_NghiPhep_ThongTin_output DonXinNghiPhep_ThongTin(mNS_NghiPhep_ThongTin_input model);
+        [OperationContract] mNS_NghiPhep_ThongTin_output DonXinNghiPhep_ThongTin(mNS_NghiPhep_ThongTin_input model);
 
         /// <summary>
         /// The model-based form of approval. Keep its input in step with the path-based approve
         /// route if the rules change.
         /// </summary>
         [WebInvoke(Method = "POST", UriTemplate = "DonXinNghiPhep_Duyet", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)] 
-        mHT_Success DonXinNghiPhep_Duyet(mNS_NghiPhep_Duyet_input model);
+        [OperationContract] mHT_Success DonXinNghiPhep_Duyet(mNS_NghiPhep_Duyet_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "DonXinNghiPhep_HoanDuyet", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)] 
-        mHT_Success DonXinNghiPhep_HoanDuyet(mNS_NghiPhep_HoanDuyet_input model);
+        [OperationContract] mHT_Success DonXinNghiPhep_HoanDuyet(mNS_NghiPhep_HoanDuyet_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "DonXinNghiPhep_Them", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)] 
-        mHT_Success DonXinNghiPhep_Them(mNS_NghiPhep_Them_input model);
+        [OperationContract] mHT_Success DonXinNghiPhep_Them(mNS_NghiPhep_Them_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "DonXinNghiPhep_Sua", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)] 
-        mHT_Success DonXinNghiPhep_Sua(mNS_NghiPhep_Sua_input model);
+        [OperationContract] mHT_Success DonXinNghiPhep_Sua(mNS_NghiPhep_Sua_input model);
 
         [WebInvoke(Method = "POST", UriTemplate = "DonXinNghiPhep_Xoa", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)] 
-        mHT_Success DonXinNghiPhep_Xoa(mNS_NghiPhep_Xoa_input model);
+        [OperationContract] mHT_Success DonXinNghiPhep_Xoa(mNS_NghiPhep_Xoa_input model);
        
         //====================================================================================
         //Chấm công
@@ -194,13 +194,13 @@ namespace WCF.API
         /// each approval step.
         /// </summary>
         [WebInvoke(Method = "GET", UriTemplate = "DuyetPhieuTangCa/{idNhanVien}/{idTangCa}/{BoPhanDuyet}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success DuyetPhieuTangCa(string idNhanVien, string idTangCa, string BoPhanDuyet);
+        [OperationContract] mHT_Success DuyetPhieuTangCa(string idNhanVien, string idTangCa, string BoPhanDuyet);
 
         /// <summary>
         /// Unlike the approve route, this takes no approver segment.
         /// </summary>
         [WebInvoke(Method = "GET", UriTemplate = "HoanDuyetPhieuTangCa/{idNhanVien}/{idTangCa}", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success HoanDuyetTangCa(string idNhanVien, string idTangCa);
+        [OperationContract] mHT_Success HoanDuyetTangCa(string idNhanVien, string idTangCa);
         #endregion
     }
 }

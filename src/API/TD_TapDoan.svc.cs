@@ -145,7 +145,7 @@ namespace WCF.API
                 tbNS_NV_NhanVien user = clsBaoMat.checkLogin(db, model.checkLogin.username, model.checkLogin.password);
 
                 tbTD_PhieuXuat tbPhieu = KiemTraDuLieu_PhieuXuat(db, model, false, user);
-                if(tbPhieu.idNguoiTao != user.id)
+                if(db.tbTD_PhieuXuats.Single(p => p.id == model.idPhieu).idNguoiTao != user.id)
                 {
                     if(!clsBaoMat.Quyen_Sua(db, user.id, "Views.TapDoan.ucTD_PhieuXuat"))
                     {
@@ -361,8 +361,8 @@ namespace WCF.API
                     }
                     if (row["idNguoiKiemSoat"].ToString() != "")
                     {
-                        phieu.idNguoiVanChuyen = row["idNguoiKiemSoat"];
-                        phieu.NguoiVanChuyen = row["NguoiKiemSoat"];
+                        phieu.idNguoiKiemSoat = row["idNguoiKiemSoat"];
+                        phieu.NguoiKiemSoat = row["NguoiKiemSoat"];
                     }
                     if (row["NguoiKiemSoat_NgayDuyet"].ToString() != "")
                     {
@@ -445,8 +445,8 @@ namespace WCF.API
                 }
                 if (row["idNguoiKiemSoat"].ToString() != "")
                 {
-                    rs.PhieuXuat.idNguoiVanChuyen = row["idNguoiKiemSoat"];
-                    rs.PhieuXuat.NguoiVanChuyen = row["NguoiKiemSoat"];
+                    rs.PhieuXuat.idNguoiKiemSoat = row["idNguoiKiemSoat"];
+                    rs.PhieuXuat.NguoiKiemSoat = row["NguoiKiemSoat"];
                 }
                 if (row["NguoiKiemSoat_NgayDuyet"].ToString() != "")
                 {

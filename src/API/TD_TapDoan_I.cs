@@ -58,13 +58,13 @@ namespace WCF.API
         /// that model and not a voucher-specific one.
         /// </summary>
         [WebInvoke(Method = "POST", UriTemplate = "PhieuXuat_DuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success PhieuXuat_DuyetPhieu(mMH_PhieuYeuCauMuaHang_DuyetPhieu_input model);
+        [OperationContract] mHT_Success PhieuXuat_DuyetPhieu(mMH_PhieuYeuCauMuaHang_DuyetPhieu_input model);
 
         /// <summary>
         /// Reversing an approval has its own input type, separate from the approve route's model.
         /// </summary>
         [WebInvoke(Method = "POST", UriTemplate = "PhieuXuat_HoanDuyetPhieu", BodyStyle = WebMessageBodyStyle.Bare, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        mHT_Success PhieuXuat_HoanDuyetPhieu(mTD_PhieuXuat_HoanDuyetPhieu_input model);
+        [OperationContract] mHT_Success PhieuXuat_HoanDuyetPhieu(mTD_PhieuXuat_HoanDuyetPhieu_input model);
 
         #endregion
     }
