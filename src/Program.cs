@@ -11,14 +11,15 @@ namespace WCF
 {
     /// <summary>
     /// The start that IIS gave the *.svc files: reads App.config, points dbDataContext.kn at the
-    /// database and opens one WebServiceHost per service at {BaseAddress}/API/{ClassName}.svc.
+    /// database and opens one WebServiceHost per service at {BaseAddress}/API/{ClassName}.svc
+    /// ({BaseAddress}/Service.svc for Service).
     /// </summary>
     public class Program
     {
         public static readonly Type[] DichVu =
         {
             typeof(HT_HeThong), typeof(BT_BaoTri), typeof(IT_IT), typeof(KD_KinhDoanh), typeof(KHO_QuanLyKho),
-            typeof(KT_KeToan), typeof(MH_MuaHang), typeof(NS_NhanSu), typeof(TD_TapDoan)
+            typeof(KT_KeToan), typeof(MH_MuaHang), typeof(NS_NhanSu), typeof(TD_TapDoan), typeof(Service)
         };
 
         public static void Main()
@@ -36,7 +37,7 @@ namespace WCF
             var hosts = new List<WebServiceHost>();
             foreach (Type type in DichVu)
             {
-                var host = new WebServiceHost(type, new Uri(baseAddress.TrimEnd('/') + "/API/" + type.Name + ".svc"));
+                var host = new WebServiceHost(type, new Uri(baseAddress.TrimEnd('/') + (type == typeof(Service) ? "" : "/API") + "/" + type.Name + ".svc"));
                 Type contract = type.GetInterfaces().Single(i => i.IsDefined(typeof(ServiceContractAttribute), false));
                 host.AddServiceEndpoint(contract, new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max }, "");
                 host.Open();
