@@ -1038,3 +1038,233 @@ ALTER TABLE tbNS_NS_ThongBao_DinhKem ADD FOREIGN KEY (idThongBao) REFERENCES tbN
 ALTER TABLE tbNS_NS_ThongBao_TrangThai ADD FOREIGN KEY (idThongBao) REFERENCES tbNS_NS_ThongBao (id) ON DELETE CASCADE;
 ALTER TABLE tbNS_XN_CapPhepChiTIet ADD FOREIGN KEY (idCapPhep) REFERENCES tbNS_XN_CapPhep (id) ON DELETE CASCADE;
 ALTER TABLE tbTD_PhieuXuatChiTiet ADD FOREIGN KEY (idPhieuXuat) REFERENCES tbTD_PhieuXuat (id) ON DELETE CASCADE;
+
+-- ---------------------------------------------------------------------------------------------
+-- Stored procedures. Each sp_load_* is a function over a view that joins the names its callers
+-- read; names that may be missing come back as '' since the callers copy them as they are.
+-- Arguments arrive as text ('' or NULL when not given). Where a user is passed, the rows are
+-- limited to the areas (idKhuVuc) that user holds in tbBM_PQ_PhanQuyenKhuVuc.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE FUNCTION TenNhanVien(id integer) RETURNS varchar LANGUAGE sql STABLE AS
+$$ SELECT COALESCE((SELECT TenNhanVien FROM tbNS_NV_NhanVien WHERE tbNS_NV_NhanVien.id = $1), '') $$;
+
+CREATE FUNCTION XemKhuVuc(idNhanVien text, idKhuVuc integer) RETURNS boolean LANGUAGE sql STABLE AS
+$$ SELECT COALESCE($1, '') = '' OR EXISTS (SELECT 1 FROM tbBM_PQ_PhanQuyenKhuVuc q WHERE q.idNhanVien = NULLIF($1, '')::integer AND q.idKhuVuc = $2) $$;
+
+CREATE FUNCTION TenKhuVuc(id integer) RETURNS varchar LANGUAGE sql STABLE AS
+$$ SELECT COALESCE((SELECT KhuVuc FROM tbBM_PQ_KhuVuc WHERE tbBM_PQ_KhuVuc.id = $1), '') $$;
+
+-- Staff of the whole group ('TapDoan') who are still working ('DangLamViec'), or all of them.
+CREATE VIEW vwNS_NV_NhanVien AS
+SELECT nv.id, nv.MaNhanVien, nv.TenNhanVien, COALESCE(bp.BoPhan, '') AS BoPhan, COALESCE(cv.ChucVu, '') AS ChucVu, nv.TrangThai
+FROM tbNS_NV_NhanVien nv
+LEFT JOIN tbNS_NV_DM_BoPhan bp ON bp.id = nv.idBoPhan
+LEFT JOIN tbNS_NV_DM_ChucVu cv ON cv.id = nv.idChucVu;
+
+CREATE FUNCTION sp_load_NS_NV_NhanVien(PhamVi text, TrangThai text) RETURNS SETOF vwNS_NV_NhanVien LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwNS_NV_NhanVien WHERE $2 IS DISTINCT FROM 'DangLamViec' OR TrangThai = 'DangLamViec' ORDER BY MaNhanVien $$;
+
+-- Maintenance requests.
+CREATE VIEW vwBT_PhieuYeuCau AS
+SELECT t.*, TenNhanVien(t.idNguoiYeuCau) AS NguoiYeuCau, TenKhuVuc(t.idKhuVuc) AS KhuVuc,
+    TenNhanVien(t.idTruongBoPhan) AS TruongBoPhan, TenNhanVien(t.idTruongBoPhanBT) AS TruongBoPhanBT,
+    TenNhanVien(t.idTruongNhomThucHien) AS TruongNhomThucHien, TenNhanVien(t.idNguoiBaoCao) AS NguoiBaoCao
+FROM tbBT_PhieuYeuCau t;
+
+CREATE FUNCTION sp_load_BT_PhieuYeuCau(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwBT_PhieuYeuCau LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwBT_PhieuYeuCau v
+   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayYeuCau::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
+     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
+
+-- IT requests.
+CREATE VIEW vwIT_PhieuYeuCau AS
+SELECT t.*, TenNhanVien(t.idNguoiYeuCau) AS NguoiYeuCau, TenKhuVuc(t.idKhuVuc) AS KhuVuc,
+    TenNhanVien(t.idTruongBoPhan) AS TruongBoPhan, TenNhanVien(t.idNguoiNhanYeuCau) AS NguoiNhanYeuCau
+FROM tbIT_PhieuYeuCau t;
+
+CREATE FUNCTION sp_load_IT_PhieuYeuCau(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwIT_PhieuYeuCau LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwIT_PhieuYeuCau v
+   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayYeuCau::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
+     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
+
+-- Sales delivery notes.
+CREATE VIEW vwKD_PhieuXuatHang AS
+SELECT t.*, TenKhuVuc(t.idKhuVuc) AS KhuVuc, TenNhanVien(t.idNguoiLapPhieu) AS NguoiLapPhieu,
+    TenNhanVien(t.idTruongNhom) AS TruongNhom, TenNhanVien(t.idNguoiXuatHang) AS NguoiXuatHang,
+    TenNhanVien(t.idNguoiVanChuyen) AS NguoiVanChuyen, TenNhanVien(t.idNguoiKiemSoat) AS NguoiKiemSoat
+FROM tbKD_PhieuXuatHang t;
+
+CREATE FUNCTION sp_load_KD_PhieuXuatHang(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwKD_PhieuXuatHang LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwKD_PhieuXuatHang v
+   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayXuat::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
+     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayXuat, v.id $$;
+
+-- Group delivery notes.
+CREATE VIEW vwTD_PhieuXuat AS
+SELECT t.*, TenKhuVuc(t.idKhuVuc) AS KhuVuc, TenNhanVien(t.idNguoiGiaoHang) AS NguoiGiaoHang,
+    TenNhanVien(t.idNguoiDuyet) AS NguoiDuyet, TenNhanVien(t.idNguoiVanChuyen) AS NguoiVanChuyen,
+    TenNhanVien(t.idNguoiKiemSoat) AS NguoiKiemSoat
+FROM tbTD_PhieuXuat t;
+
+CREATE FUNCTION sp_load_TD_PhieuXuat(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwTD_PhieuXuat LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwTD_PhieuXuat v
+   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayXuat::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
+     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayXuat, v.id $$;
+
+-- Warehouse: stock-in and stock-out notes and their lines.
+CREATE VIEW vwKho_HH_NhapKho AS
+SELECT t.*, TenNhanVien(t.idThuKho) AS ThuKho, TenNhanVien(t.idNguoiDatHang) AS NguoiDatHang, COALESCE(k.TenKho, '') AS TenKho
+FROM tbKho_HH_NhapKho t LEFT JOIN tbKho_DM_Kho k ON k.id = t.idKho;
+
+CREATE FUNCTION sp_load_Kho_HH_NhapKho(TuNgay text, DenNgay text) RETURNS SETOF vwKho_HH_NhapKho LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwKho_HH_NhapKho WHERE NgayNhap::date BETWEEN NULLIF($1, '')::date AND NULLIF($2, '')::date ORDER BY NgayNhap, id $$;
+
+CREATE VIEW vwKho_HH_NhapKhoChiTiet AS
+SELECT t.*, COALESCE(h.MaHangHoa, '') AS MaHangHoa, COALESCE(h.TenHangHoa, '') AS TenHangHoa, TenNhanVien(t.idNguoiYeuCau) AS NguoiYeuCau
+FROM tbKho_HH_NhapKhoChiTiet t LEFT JOIN tbKho_DM_HangHoa h ON h.id = t.idHangHoa;
+
+CREATE FUNCTION sp_load_Kho_HH_NhapKhoChiTiet(idNhapKho text, TuNgay text, DenNgay text) RETURNS SETOF vwKho_HH_NhapKhoChiTiet LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwKho_HH_NhapKhoChiTiet WHERE idNhapKho = NULLIF($1, '')::integer ORDER BY id $$;
+
+CREATE VIEW vwKho_HH_XuatKho AS
+SELECT t.*, TenNhanVien(t.idThuKho) AS ThuKho, TenNhanVien(t.idTruongBoPhan) AS TruongBoPhan, COALESCE(k.TenKho, '') AS TenKho
+FROM tbKho_HH_XuatKho t LEFT JOIN tbKho_DM_Kho k ON k.id = t.idKho;
+
+CREATE FUNCTION sp_load_Kho_HH_XuatKho(TuNgay text, DenNgay text) RETURNS SETOF vwKho_HH_XuatKho LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwKho_HH_XuatKho WHERE NgayXuat::date BETWEEN NULLIF($1, '')::date AND NULLIF($2, '')::date ORDER BY NgayXuat, id $$;
+
+CREATE VIEW vwKho_HH_XuatKhoChiTiet AS
+SELECT t.*, COALESCE(h.MaHangHoa, '') AS MaHangHoa, COALESCE(h.TenHangHoa, '') AS TenHangHoa
+FROM tbKho_HH_XuatKhoChiTiet t
+LEFT JOIN tbKho_HH_NhapKhoChiTiet n ON n.id = t.idNhapKhoChiTiet
+LEFT JOIN tbKho_DM_HangHoa h ON h.id = n.idHangHoa;
+
+CREATE FUNCTION sp_load_Kho_HH_XuatKhoChiTiet(idXuatKho text, TuNgay text, DenNgay text) RETURNS SETOF vwKho_HH_XuatKhoChiTiet LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwKho_HH_XuatKhoChiTiet WHERE idXuatKho = NULLIF($1, '')::integer ORDER BY id $$;
+
+-- Stock on hand: one row per stock-in line of the warehouse, what was issued from it (NULL when
+-- nothing) and what remains.
+CREATE FUNCTION sp_load_Kho_HH_ThongKeTonKho(idKho text)
+RETURNS TABLE (idNhapKhoChiTIet integer, idKho integer, TenKho varchar, MaPhieu varchar, NgayNhap timestamp, MaHangHoa varchar,
+    TenHangHoa varchar, DonViTInh varchar, DonGia float8, GhiChu text, SLNhap float8, SLXuat float8, SLTon float8)
+LANGUAGE sql STABLE AS
+$$ SELECT c.id, n.idKho, COALESCE(k.TenKho, ''), n.MaPhieu, n.NgayNhap::timestamp, COALESCE(h.MaHangHoa, ''), COALESCE(h.TenHangHoa, ''),
+       c.DonViTinh, c.DonGia::float8, c.GhiChu::text, c.SLNhap::float8, x.SLXuat::float8, (c.SLNhap - COALESCE(x.SLXuat, 0))::float8
+   FROM tbKho_HH_NhapKhoChiTiet c
+   JOIN tbKho_HH_NhapKho n ON n.id = c.idNhapKho
+   LEFT JOIN tbKho_DM_Kho k ON k.id = n.idKho
+   LEFT JOIN tbKho_DM_HangHoa h ON h.id = c.idHangHoa
+   LEFT JOIN (SELECT idNhapKhoChiTiet, sum(SLXuat) AS SLXuat FROM tbKho_HH_XuatKhoChiTiet GROUP BY idNhapKhoChiTiet) x ON x.idNhapKhoChiTiet = c.id
+   WHERE n.idKho = NULLIF($1, '')::integer ORDER BY n.NgayNhap, c.id $$;
+
+-- Takings of the warehouse (every warehouse for idKho 0): Thu is the value issued (SLXuat times
+-- the stock-in line's DonGia) on the stock-out date, Chi the value received (SLNhap times DonGia)
+-- on the stock-in date.
+CREATE FUNCTION Kho_ThuChi(idKho text, TuNgay text, DenNgay text) RETURNS TABLE (Ngay date, Thu float8, Chi float8) LANGUAGE sql STABLE AS
+$$ SELECT d, sum(thu)::float8, sum(chi)::float8 FROM (
+       SELECT x.NgayXuat::date AS d, xc.SLXuat * nc.DonGia AS thu, 0 AS chi
+       FROM tbKho_HH_XuatKhoChiTiet xc JOIN tbKho_HH_XuatKho x ON x.id = xc.idXuatKho JOIN tbKho_HH_NhapKhoChiTiet nc ON nc.id = xc.idNhapKhoChiTiet
+       WHERE NULLIF($1, '')::integer IN (0, x.idKho)
+       UNION ALL
+       SELECT n.NgayNhap::date, 0, nc.SLNhap * nc.DonGia
+       FROM tbKho_HH_NhapKhoChiTiet nc JOIN tbKho_HH_NhapKho n ON n.id = nc.idNhapKho
+       WHERE NULLIF($1, '')::integer IN (0, n.idKho)) a
+   WHERE d BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date GROUP BY d $$;
+
+CREATE FUNCTION sp_load_Kho_HH_DoanhThuNam_Ngay(idKho text, TuNgay text, DenNgay text) RETURNS TABLE (Ngay date, Thu float8, Chi float8) LANGUAGE sql STABLE AS
+$$ SELECT * FROM Kho_ThuChi($1, $2, $3) ORDER BY 1 $$;
+
+CREATE FUNCTION sp_load_Kho_HH_DoanhThuNam_BieuDoNgay(idKho text, TuNgay text, DenNgay text) RETURNS TABLE (Ngay integer, Thu float8, Chi float8) LANGUAGE sql STABLE AS
+$$ SELECT extract(day FROM Ngay)::integer, sum(Thu)::float8, sum(Chi)::float8 FROM Kho_ThuChi($1, $2, $3) GROUP BY 1 ORDER BY 1 $$;
+
+CREATE FUNCTION sp_load_Kho_HH_DoanhThuNam_BieuDoThang(idKho text, TuNgay text, DenNgay text) RETURNS TABLE (Thang integer, Thu float8, Chi float8) LANGUAGE sql STABLE AS
+$$ SELECT extract(month FROM Ngay)::integer, sum(Thu)::float8, sum(Chi)::float8 FROM Kho_ThuChi($1, $2, $3) GROUP BY 1 ORDER BY 1 $$;
+
+-- Accounting.
+CREATE FUNCTION sp_load_KT_DM_NhaCungCap() RETURNS SETOF tbKT_DM_NhaCungCap LANGUAGE sql STABLE AS
+$$ SELECT * FROM tbKT_DM_NhaCungCap ORDER BY MaNhaCungCap $$;
+
+CREATE VIEW vwKT_PhieuYeuCauThanhToan AS
+SELECT t.*, COALESCE(n.NhaCungCap, '') AS NhaCungCap, COALESCE(n.SoTaiKhoan, '') AS SoTaiKhoan, TenKhuVuc(t.idKhuVuc) AS KhuVuc,
+    TenNhanVien(t.idNguoiYeuCau) AS NguoiYeuCau, TenNhanVien(t.idTruongBoPhan) AS TruongBoPhan, TenNhanVien(t.idKeToan) AS KeToan
+FROM tbKT_PhieuYeuCauThanhToan t LEFT JOIN tbKT_DM_NhaCungCap n ON n.id = t.idNhaCungCap;
+
+CREATE FUNCTION sp_load_KT_PhieuYeuCauThanhToan(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwKT_PhieuYeuCauThanhToan LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwKT_PhieuYeuCauThanhToan v
+   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayThanhToan::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
+     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayThanhToan, v.id $$;
+
+CREATE VIEW vwKT_PhieuDeNghiTamUng AS
+SELECT t.*, TenKhuVuc(t.idKhuVuc) AS KhuVuc, TenNhanVien(t.idNguoiYeuCau) AS NguoiYeuCau,
+    TenNhanVien(t.idTruongBoPhan) AS TruongBoPhan, TenNhanVien(t.idKeToan) AS KeToan
+FROM tbKT_PhieuDeNghiTamUng t;
+
+CREATE FUNCTION sp_load_KT_PhieuDeNghiTamUng(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwKT_PhieuDeNghiTamUng LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwKT_PhieuDeNghiTamUng v
+   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayYeuCau::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
+     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
+
+-- Purchasing.
+CREATE FUNCTION sp_load_Kho_DM_HangHoa(PhanLoai text, TuKhoa text)
+RETURNS TABLE (id integer, MaHangNCC varchar, MaHangHoa varchar, TenHangHoa varchar, GhiChu varchar, PhanLoai varchar) LANGUAGE sql STABLE AS
+$$ SELECT h.id, h.MaHangNCC, h.MaHangHoa, h.TenHangHoa, h.GhiChu, h.PhanLoai FROM tbKho_DM_HangHoa h
+   WHERE $1 = 'TatCa' OR h.PhanLoai = $1 ORDER BY h.MaHangHoa $$;
+
+CREATE VIEW vwMH_PhieuYCMH AS
+SELECT t.*, t.GhiChu AS GhiChuPhieu, TenKhuVuc(t.idKhuVuc) AS KhuVuc, TenNhanVien(t.idNguoiYeuCau) AS NguoiYeuCau,
+    TenNhanVien(t.idThuKho) AS ThuKho, TenNhanVien(t.idTruongBoPhan) AS TruongBoPhan, TenNhanVien(t.idKeToan) AS KeToan,
+    TenNhanVien(t.idNguoiNhanYeuCau) AS NguoiNhanYeuCau
+FROM tbMH_PhieuYeuCauMuaHang t;
+
+CREATE FUNCTION sp_load_MH_PhieuYCMH(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwMH_PhieuYCMH LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwMH_PhieuYCMH v
+   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayYeuCau::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
+     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
+
+-- One row per area and currency: the year's totals (quantity times unit price) by month.
+CREATE FUNCTION sp_load_MH_PhieuYCMH_ThongKe(Nam text, idKhuVuc text)
+RETURNS TABLE (KhuVuc varchar, DonViTienTe varchar, Thang01 float8, Thang02 float8, Thang03 float8, Thang04 float8, Thang05 float8, Thang06 float8,
+    Thang07 float8, Thang08 float8, Thang09 float8, Thang10 float8, Thang11 float8, Thang12 float8) LANGUAGE sql STABLE AS
+$$ SELECT TenKhuVuc(p.idKhuVuc), p.DonViTienTe,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 1 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 2 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 3 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 4 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 5 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 6 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 7 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 8 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 9 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 10 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 11 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8,
+       sum(CASE WHEN extract(month FROM p.NgayYeuCau) = 12 THEN c.SoLuong * c.DonGia ELSE 0 END)::float8
+   FROM tbMH_PhieuYeuCauMuaHang p JOIN tbMH_PhieuYeuCauMuaHangChiTIet c ON c.idPhieuYeuCau = p.id
+   WHERE extract(year FROM p.NgayYeuCau) = NULLIF($1, '')::integer AND (COALESCE($2, '') IN ('', '0') OR p.idKhuVuc = NULLIF($2, '')::integer)
+   GROUP BY p.idKhuVuc, p.DonViTienTe ORDER BY 1, 2 $$;
+
+CREATE VIEW vwMH_PhieuNhanHang AS
+SELECT t.*, TenKhuVuc(t.idKhuVuc) AS KhuVuc, TenNhanVien(t.idNguoiDatHang) AS NguoiDatHang,
+    TenNhanVien(t.idNguoiNhanHang) AS NguoiNhanHang, TenNhanVien(t.idNguoiKiemSoat) AS NguoiKiemSoat
+FROM tbMH_PhieuNhanHang t;
+
+CREATE FUNCTION sp_load_MH_PhieuNhanHang(TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwMH_PhieuNhanHang LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwMH_PhieuNhanHang v WHERE v.NgayDatHang::date BETWEEN NULLIF($1, '')::date AND NULLIF($2, '')::date AND XemKhuVuc($3, v.idKhuVuc)
+   ORDER BY v.NgayDatHang, v.id $$;
+
+-- Lines of goods receipts, each with its receipt's header columns.
+CREATE VIEW vwMH_PhieuNhanHangChiTiet AS
+SELECT c.id, c.idPhieuNhanHang, c.idPhieuYeuCauMuaHangChiTiet, c.SoLuong, c.SoLuongNhan, c.GhiChu, c.idQC, c.QC_NgayDuyet,
+    c.QC_KetLuan, c.QC_TieuChi, TenNhanVien(c.idQC) AS QC, COALESCE(y.DonViTinh, '') AS DonViTinh, COALESCE(y.DonDatHang, '') AS DonDatHang,
+    COALESCE(h.MaHangHoa, '') AS MaHangHoa, COALESCE(h.TenHangHoa, '') AS TenHangHoa,
+    p.CongTy, p.MaPhieu, p.NgayDatHang, p.NgayNhanHang, p.DiaDiemNhanHang, p.idKhuVuc, p.KhuVuc, p.idNguoiDatHang, p.NguoiDatHang,
+    p.idNguoiNhanHang, p.NguoiNhanHang, p.NguoiNhanHang_NgayDuyet, p.idNguoiKiemSoat, p.NguoiKiemSoat, p.NguoiKiemSoat_NgayDuyet, p.SoPO
+FROM tbMH_PhieuNhanHangChiTiet c
+JOIN vwMH_PhieuNhanHang p ON p.id = c.idPhieuNhanHang
+LEFT JOIN tbMH_PhieuYeuCauMuaHangChiTIet y ON y.id = c.idPhieuYeuCauMuaHangChiTiet
+LEFT JOIN tbKho_DM_HangHoa h ON h.id = y.idHangHoa;
+
+CREATE FUNCTION sp_load_MH_PhieuNhanHangChiTiet(KieuLoc text, id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwMH_PhieuNhanHangChiTiet LANGUAGE sql STABLE AS
+$$ SELECT * FROM vwMH_PhieuNhanHangChiTiet v
+   WHERE (CASE WHEN $1 = 'NgayDatHang' THEN v.NgayDatHang::date BETWEEN NULLIF($3, '')::date AND NULLIF($4, '')::date ELSE v.idPhieuNhanHang = NULLIF($2, '')::integer END)
+     AND XemKhuVuc($5, v.idKhuVuc) ORDER BY v.idPhieuNhanHang, v.id $$;

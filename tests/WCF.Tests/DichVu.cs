@@ -89,7 +89,7 @@ namespace WCF.Tests
         public static int NhanVien(string ma, string ten, int? idQuanLy = null)
         {
             return Convert.ToInt32(Scalar("INSERT INTO tbNS_NV_NhanVien (MaNhanVien, TenNhanVien, MatKhau, idBoPhan, idNhom, idChucVu, idNhanVienQuanLy, CongTy, TrangThai) " +
-                "VALUES (@p0, @p1, 'mk', 1, 1, 1, @p2, 'CTY', 'Đang làm việc') RETURNING id", ma, ten, idQuanLy));
+                "VALUES (@p0, @p1, 'mk', 1, 1, 1, @p2, 'CTY', 'DangLamViec') RETURNING id", ma, ten, idQuanLy));
         }
 
         public static void Quyen(int idNhanVien, string maChucNang)
