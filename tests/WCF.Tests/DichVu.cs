@@ -88,8 +88,8 @@ namespace WCF.Tests
         /// <summary>Inserts a staff member and returns the id.</summary>
         public static int NhanVien(string ma, string ten, int? idQuanLy = null)
         {
-            return Convert.ToInt32(Scalar("INSERT INTO tbNS_NV_NhanVien (MaNhanVien, TenNhanVien, MatKhau, idBoPhan, idNhom, idChucVu, idNhanVienQuanLy, CongTy, TrangThai) " +
-                "VALUES (@p0, @p1, 'mk', 1, 1, 1, @p2, 'CTY', 'DangLamViec') RETURNING id", ma, ten, idQuanLy));
+            return Convert.ToInt32(Scalar("INSERT INTO tbNS_NV_NhanVien (MaNhanVien, TenNhanVien, MatKhau, idBoPhan, idNhom, idChucVu, idNhanVienQuanLy, CongTy, TrangThai, NgayVaoTapDoan) " +
+                "VALUES (@p0, @p1, 'mk', 1, 1, 1, @p2, 'CTY', 'DangLamViec', '2020-01-01') RETURNING id", ma, ten, idQuanLy));
         }
 
         public static void Quyen(int idNhanVien, string maChucNang)
