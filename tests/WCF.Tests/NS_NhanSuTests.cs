@@ -52,5 +52,60 @@ namespace WCF.Tests
             Assert.True((bool)nam["Success"], nam.ToString());
             Assert.NotEmpty(nam["LLV_ThongKeNam"]);
         }
+        private object Don(int id = 0, string hinhThuc = "Phép năm", string tuNgay = "2026/12/21")
+        {
+            return new { idDonXinNghiPhep = id, idNhanVien = nhanVien, NgayGuiDon = "2026/12/14", HinhThuc = hinhThuc, TuNgay = tuNgay, DenNgay = "2026/12/22",
+                SoNgay = 2, NgayVaoLamLai = "2026/12/23", LyDo = "Việc nhà", CongViecBanGiao = "", NguoiLienHe = "", idNguoiQuanLy = quanLy, NoiDi = "", NoiDen = "", DatVeMayBay = false };
+        }
+
+        [Fact]
+        public void NghiPhep_DuongDan_ThemSuaDuyetHoanXoa()
+        {
+            Assert.Equal("Các hình thức nghỉ phép được chọn: Phép năm ; Phép cá nhân ; Hưởng chế độ bảo hiểm ; Nghỉ bù ; Không lương ; Đi học ; Đi công tác ; Khác",
+                (string)Post("NS_NhanSu", "ThemDonXinNghiPhep/" + nhanVien, Don(hinhThuc: "Nghỉ mát"))["Message"]);
+            var them = Post("NS_NhanSu", "ThemDonXinNghiPhep/" + nhanVien, Don());
+            Assert.True((bool)them["Success"], (string)them["Message"]);
+            int id = (int)Db.Scalar("SELECT id FROM tbNS_NV_NghiPhep");
+            Assert.True((bool)Post("NS_NhanSu", "SuaDonXinNghiPhep/" + nhanVien + "/" + id, Don(id, "Nghỉ bù"))["Success"]);
+            Assert.Equal("Nghỉ bù", Db.Scalar("SELECT HinhThuc FROM tbNS_NV_NghiPhep"));
+
+            var ds = Get("NS_NhanSu", "lsDonXinNghiPhep/" + quanLy + "/20261201/20261231");
+            Assert.Equal("Nguyễn Văn A", (string)ds["lsDonXinNghiPhep"].Single()["TenNhanVien"]);
+            Assert.Equal("Nghỉ bù", (string)Get("NS_NhanSu", "ThongTinDonXinNghiPhep/" + id)["DonXinNghiPhep"]["HinhThucNghiPhep"]);
+
+            Assert.False((bool)Get("NS_NhanSu", "DuyetDonXinNghiPhep/" + nhanVien + "/" + id + "/1")["Success"]);
+            Assert.True((bool)Get("NS_NhanSu", "DuyetDonXinNghiPhep/" + quanLy + "/" + id + "/1")["Success"]);
+            Assert.Equal("Phiếu đã duyệt", (string)Get("NS_NhanSu", "DuyetDonXinNghiPhep/" + quanLy + "/" + id + "/1")["Message"]);
+            Assert.True((bool)Get("NS_NhanSu", "HoanDuyetDonXinNghiPhep/" + quanLy + "/" + id)["Success"]);
+            Assert.Null(Db.Scalar("SELECT XetDuyet FROM tbNS_NV_NghiPhep") as short?);
+            Assert.True((bool)Get("NS_NhanSu", "XoaDonXinNghiPhep/" + nhanVien + "/" + id)["Success"]);
+            Assert.Equal(0L, Db.Scalar("SELECT count(*) FROM tbNS_NV_NghiPhep"));
+        }
+
+        [Fact]
+        public void NghiPhep_Json_ThemSuaDuyetHoanXoa()
+        {
+            var login = Login("NV01");
+            var them = Post("NS_NhanSu", "DonXinNghiPhep_Them", new { checkLogin = login, DonXinNghiPhep = Don() });
+            Assert.True((bool)them["Success"], (string)them["Message"]);
+            int id = (int)Db.Scalar("SELECT id FROM tbNS_NV_NghiPhep");
+            // A second request over the same days is refused.
+            Assert.False((bool)Post("NS_NhanSu", "DonXinNghiPhep_Them", new { checkLogin = login, DonXinNghiPhep = Don() })["Success"]);
+            Assert.True((bool)Post("NS_NhanSu", "DonXinNghiPhep_Sua", new { checkLogin = login, DonXinNghiPhep = Don(id, "Nghỉ bù") })["Success"]);
+
+            var ds = Post("NS_NhanSu", "DonXinNghiPhep_DanhSach", new { checkLogin = login, TuNgay = "2026/12/01", DenNgay = "2026/12/31" });
+            Assert.Equal("Nghỉ bù", (string)ds["lsDonXinNghiPhep"].Single()["HinhThucNghiPhep"]);
+            var tt = Post("NS_NhanSu", "DonXinNghiPhep_ThongTin", new { checkLogin = login, idPhieu = id });
+            Assert.Equal("Trần Quản Lý", (string)tt["DonXinNghiPhep"]["NguoiQuanLy"]);
+
+            Assert.False((bool)Post("NS_NhanSu", "DonXinNghiPhep_Duyet", new { checkLogin = login, idDonXinNghiPhep = id, DuyetDongY = true })["Success"]);
+            var duyet = Post("NS_NhanSu", "DonXinNghiPhep_Duyet", new { checkLogin = Login("QL01"), idDonXinNghiPhep = id, DuyetDongY = true });
+            Assert.True((bool)duyet["Success"], (string)duyet["Message"]);
+            Assert.Equal((short)1, Db.Scalar("SELECT XetDuyet FROM tbNS_NV_NghiPhep"));
+            Assert.True((bool)Post("NS_NhanSu", "DonXinNghiPhep_HoanDuyet", new { checkLogin = Login("QL01"), idDonXinNghiPhep = id })["Success"]);
+            var xoa = Post("NS_NhanSu", "DonXinNghiPhep_Xoa", new { checkLogin = login, idDonXinNghiPhep = id });
+            Assert.True((bool)xoa["Success"], (string)xoa["Message"]);
+            Assert.Equal(0L, Db.Scalar("SELECT count(*) FROM tbNS_NV_NghiPhep"));
+        }
     }
 }
