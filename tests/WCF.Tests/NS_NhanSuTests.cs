@@ -107,5 +107,57 @@ namespace WCF.Tests
             Assert.True((bool)xoa["Success"], (string)xoa["Message"]);
             Assert.Equal(0L, Db.Scalar("SELECT count(*) FROM tbNS_NV_NghiPhep"));
         }
+        [Fact]
+        public void ChamCong_QuetTheVaoRaVaDanhSach()
+        {
+            Assert.False((bool)Get("NS_NhanSu", "ScanBarcodeChamCong/" + quanLy + "/NV01/NULL")["Success"]);
+            Db.Quyen(quanLy, "Views.NhanSu.ucNV_LogsBamThe");
+            var vao = Get("NS_NhanSu", "ScanBarcodeChamCong/" + quanLy + "/NV01/NULL");
+            Assert.True((bool)vao["Success"], (string)vao["Message"]);
+            Assert.Equal("Nguyễn Văn A đã VÀO ()", (string)vao["Message"]);
+            var ra = Post("NS_NhanSu", "LogsChamCong_ScanBarcode", new { checkLogin = Login("QL01"), Barcode = "NV01", LyDo = "Về" });
+            Assert.True((bool)ra["Success"], (string)ra["Message"]);
+            Assert.NotNull(Db.Scalar("SELECT ThoiGianRa FROM tbNS_NV_Logs"));
+
+            Db.Quyen(quanLy, "Views.NhanSu.ucNV_LogsChamCong");
+            string hom = System.DateTime.Now.ToString("yyyyMMdd");
+            var ds = Get("NS_NhanSu", "lsLogsChamCong/" + quanLy + "/" + hom + "/" + hom);
+            Assert.True((bool)ds["Success"], ds.ToString());
+            var ds2 = Post("NS_NhanSu", "LogsChamCong_DanhSach", new { checkLogin = Login("QL01"), TuNgay = System.DateTime.Now.ToString("yyyy/MM/dd"), DenNgay = System.DateTime.Now.ToString("yyyy/MM/dd") });
+            Assert.Equal("Về", (string)ds2["lsLogs"].Single()["LyDoRa"]);
+        }
+
+        [Fact]
+        public void ThongBao_DanhSachXemVaDaDoc()
+        {
+            Db.Exec("INSERT INTO tbNS_NS_ThongBao (TieuDe, TapTinNoiDung, ThoiGianCapNhat, idNguoiCapNhat) VALUES ('Nghỉ Tết', 'tet.pdf', '2026-12-10', @p0)", quanLy);
+            int id = (int)Db.Scalar("SELECT id FROM tbNS_NS_ThongBao");
+            // Without the right to see notices the answer has no list.
+            Assert.Null(Get("NS_NhanSu", "lsThongBao/" + nhanVien + "/20261201/20261231")["NS_lsThongBao"] as JArray);
+            Db.Quyen(nhanVien, "Views.NhanSu.ucNS_ThongBao");
+            var ds = Get("NS_NhanSu", "lsThongBao/" + nhanVien + "/20261201/20261231");
+            Assert.Equal("Nghỉ Tết", (string)ds["NS_lsThongBao"].Single()["TieuDe"]);
+            Assert.True((bool)Get("NS_NhanSu", "ThongBao/" + id)["Success"]);
+            Assert.True((bool)Get("NS_NhanSu", "ThongBaoDaDoc/" + nhanVien + "/" + id)["Success"]);
+            Assert.Equal(1L, Db.Scalar("SELECT count(*) FROM tbNS_NS_ThongBao_TrangThai WHERE idNhanVien = @p0", nhanVien));
+        }
+
+        [Fact]
+        public void TangCa_DanhSachThongTinDuyetTheoThuTuVaHoan()
+        {
+            int hr = Db.NhanVien("HR01", "Phòng Nhân Sự");
+            int id = (int)Db.Scalar("INSERT INTO tbNS_LLV_TangCa (CongTy, MaPhieu, idNguoiLapBang, NgayLapBang, idTruongBoPhan, idNhanSu, idNguoiCapNhat) VALUES ('CTY', 'TC-1', @p0, '2026-12-10', @p1, @p2, @p0) RETURNING id", nhanVien, quanLy, hr);
+            Db.Exec("INSERT INTO tbNS_LLV_TangCaChiTiet (idTangCa, idNhanVien, Ngay, TGBD, TGKT, SoGioLamThem, MucDich) VALUES (@p0, @p1, '2026-12-10', '17:00', '19:30', 2.5, 'Kiểm kê')", id, nhanVien);
+            var ds = Get("NS_NhanSu", "lsTangCa/" + quanLy + "/20261201/20261231");
+            Assert.Equal("17:00", (string)ds["lsTangCaChiTiet"].Single()["TGBD"]);
+            Assert.Equal("Trần Quản Lý", (string)Get("NS_NhanSu", "ThongTinTangCa/" + id)["TangCa"]["TruongBoPhan"]);
+
+            Assert.False((bool)Get("NS_NhanSu", "DuyetPhieuTangCa/" + hr + "/" + id + "/TruongBoPhan")["Success"]);
+            Assert.True((bool)Get("NS_NhanSu", "DuyetPhieuTangCa/" + quanLy + "/" + id + "/TruongBoPhan")["Success"]);
+            var nhanSu = Get("NS_NhanSu", "DuyetPhieuTangCa/" + hr + "/" + id + "/NhanSu");
+            Assert.True((bool)nhanSu["Success"], (string)nhanSu["Message"]);
+            Assert.True((bool)Get("NS_NhanSu", "HoanDuyetPhieuTangCa/" + hr + "/" + id)["Success"]);
+            Assert.Null(Db.Scalar("SELECT NhanSu_NgayDuyet FROM tbNS_LLV_TangCa") as System.DateTime?);
+        }
     }
 }
