@@ -103,31 +103,12 @@ namespace WCF.Models
         [DataMember(Order = 10)] public object PhepNamDu { get; set; }
     }
 
+    /// <summary>
+    /// A leave request as the older routes answer it: the list's fields and who last edited it.
+    /// </summary>
     [DataContract]
-    public class mNS_DonXinNghiPhep
+    public class mNS_DonXinNghiPhep : mNS_DonNghiPhep
     {
-        [DataMember(Order = 0)] public object id { get; set; }
-        [DataMember(Order = 1)] public object idNhanVien { get; set; }
-        [DataMember(Order = 2)] public object MaNhanVien { get; set; }
-        [DataMember(Order = 3)] public object TenNhanVien { get; set; }
-        [DataMember(Order = 4)] public object NgayGuiDon { get; set; }
-        [DataMember(Order = 5)] public object HinhThucNghiPhep { get; set; }
-        [DataMember(Order = 6)] public object TuNgay { get; set; }
-        [DataMember(Order = 7)] public object DenNgay { get; set; }
-        [DataMember(Order = 8)] public object SoNgay { get; set; }
-        [DataMember(Order = 9)] public object NgayVaoLamLai { get; set; }
-        [DataMember(Order = 10)] public object LyDoGhiChu { get; set; }
-        [DataMember(Order = 11)] public object CongViecBanGiao { get; set; }
-        [DataMember(Order = 12)] public object NguoiLienHeTrongKhiVang { get; set; }
-        [DataMember(Order = 13)] public object idNguoiQuanLy { get; set; }
-        [DataMember(Order = 14)] public object NguoiQuanLy { get; set; }
-        [DataMember(Order = 15)] public object NoiDi { get; set; }
-        [DataMember(Order = 16)] public object NoiDen { get; set; }
-        [DataMember(Order = 17)] public object DatVeMayBay { get; set; }
-        [DataMember(Order = 18)] public object TrangThaiDuyet { get; set; }
-        [DataMember(Order = 19)] public object idNguoiDuyet { get; set; }
-        [DataMember(Order = 20)] public object NguoiDuyet { get; set; }
-        [DataMember(Order = 21)] public object ThoiGianDuyet { get; set; }
         [DataMember(Order = 22)] public object idNguoiCapNhat { get; set; }
         [DataMember(Order = 23)] public object NguoiCapNhat { get; set; }
         [DataMember(Order = 24)] public object ThoiGianCapNhat { get; set; }
