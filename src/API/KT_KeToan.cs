@@ -714,7 +714,7 @@ namespace WCF.API
                     var chungTu = db.tbKT_PhieuYeuCauThanhToan_ChungTus.Where(p => p.idPhieuYeuCauThanhToan == phieu.id).ToList();
                     foreach (var chungTu1 in chungTu)
                     {
-                        if (phieu.id.ToString() + "_" + clsFunctions.ChuyenKhongDau(item.TenTapTin) == Path.GetFileName(chungTu1.DuongDanTapTin))
+                        if (phieu.id.ToString() + "_" + clsFunctions.ChuyenKhongDau(item.TenTapTin) == Path.GetFileName(chungTu1.DuongDanTapTin.Replace(@"\", "/")))
                         {
                             throw new Exception("Lỗi trùng tên tập tin đinh kèm: " + item.TenTapTin.Trim());
                         }
@@ -1567,7 +1567,7 @@ namespace WCF.API
                     var chungTu = db.tbKT_PhieuDeNghiTamUng_ChungTus.Where(p => p.idDeNghiTamUng == phieu.id).ToList();
                     foreach (var chungTu1 in chungTu)
                     {
-                        if (phieu.id.ToString() + "_" + clsFunctions.ChuyenKhongDau(item.TenTapTin) == Path.GetFileName(chungTu1.DuongDanTapTin))
+                        if (phieu.id.ToString() + "_" + clsFunctions.ChuyenKhongDau(item.TenTapTin) == Path.GetFileName(chungTu1.DuongDanTapTin.Replace(@"\", "/")))
                         {
                             throw new Exception("Lỗi trùng tên tập tin đinh kèm: " + item.TenTapTin.Trim());
                         }

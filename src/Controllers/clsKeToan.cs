@@ -301,8 +301,8 @@ namespace WCF.Controllers
         /// </summary>
         private static string KiemTraDuongDan(string thuMucGoc, string duongDan)
         {
-            string goc = Path.GetFullPath(thuMucGoc).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            string day = Path.GetFullPath(duongDan);
+            string goc = Path.GetFullPath(thuMucGoc.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string day = Path.GetFullPath(duongDan.Replace('\\', Path.DirectorySeparatorChar));
             if (!day.StartsWith(goc, StringComparison.OrdinalIgnoreCase))
                 throw new ArgumentException("Đường dẫn tập tin không hợp lệ: " + duongDan);
             return duongDan;

@@ -115,7 +115,7 @@ namespace WCF.Tests
             Db.Exec(@"DO $$ DECLARE t record; BEGIN
                 FOR t IN SELECT tablename FROM pg_tables WHERE schemaname = 'public' LOOP
                     EXECUTE format('TRUNCATE %I RESTART IDENTITY CASCADE', t.tablename); END LOOP; END $$;");
-            Db.Exec("INSERT INTO tbBM_HT_Setting (id, GiaTri1) VALUES ('WCF', '1'), ('idNhanVienBiChan', ''), ('FolderShared', @p0)", Path.Combine(Path.GetTempPath(), "QuanLyTrangTrai_test"));
+            Db.Exec("INSERT INTO tbBM_HT_Setting (id, GiaTri1) VALUES ('WCF', '1'), ('idNhanVienBiChan', ''), ('FolderShared', @p0)", Path.Combine(Path.GetTempPath(), "QuanLyTrangTrai_test") + "/");
             Db.Exec("INSERT INTO tbNS_NV_DM_BoPhan (BoPhan) VALUES ('Kỹ thuật'); INSERT INTO tbNS_NV_DM_Nhom (Nhom) VALUES ('Nhóm 1'); INSERT INTO tbNS_NV_DM_ChucVu (ChucVu) VALUES ('Nhân viên');");
         }
 
