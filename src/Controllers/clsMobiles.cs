@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WCF.Models;
 using System.Collections;
+using System.Configuration;
 
 using System.IO;
 using System.Net;
@@ -133,23 +134,23 @@ namespace WCF.Controllers
                 string json = "{\"to\": \"/topics/FarmSolveto\",\"registration_tokens\":[" + _noti_alltokens + "]}";
                 // Every known token is taken off the topic first, so only this send's recipients
                 // are subscribed when the message goes out.
-                CallAPINoti("https://iid.googleapis.com/iid/v1:batchRemove", json);
+                CallAPINoti(ConfigurationManager.AppSettings["Noti_BatchRemove"], json);
 
                 //Đăng ký lại topic - phải đăng ký lại mới có cập nhật số lượng thông báo chưa xem
                 json = "{\"to\": \"/topics/FarmSolveto\",\"registration_tokens\":[" + _noti_token + "]}";
                 // Per the existing comment, re-subscribing is needed for the unread count on the
                 // device to update.
-                CallAPINoti("https://iid.googleapis.com/iid/v1:batchAdd", json);
+                CallAPINoti(ConfigurationManager.AppSettings["Noti_BatchAdd"], json);
 
                 //Noti
                 json = "{\"to\":\"/topics/FarmSolveto\",\"data\":{\"loai\":\"" + _noti_Loai + "\",\"id\":" + _noti_idLoai + "},\"notification\":{\"title\":\"" + _noti_TieuDe + "\",\"body\":\"" + _noti_NoiDung + "\",\"image\": \"\"}}";
-                CallAPINoti("https://fcm.googleapis.com/fcm/send", json);
+                CallAPINoti(ConfigurationManager.AppSettings["Noti_Send"], json);
                 
                 //Hủy đăng ký người nhận khỏi topic
                 json = "{\"to\": \"/topics/FarmSolveto\",\"registration_tokens\":[" + _noti_token + "]}";
                 // Recipients are removed again afterwards so the next send starts from an empty
                 // topic.
-                CallAPINoti("https://iid.googleapis.com/iid/v1:batchRemove", json);
+                CallAPINoti(ConfigurationManager.AppSettings["Noti_BatchRemove"], json);
             }
             catch (Exception)
             {
