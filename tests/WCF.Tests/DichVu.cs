@@ -121,6 +121,9 @@ namespace WCF.Tests
 
         protected static object Login(string ma) { return new { username = ma, password = "mk" }; }
 
+        /// <summary>Asserts that an answer reports success, showing its message otherwise.</summary>
+        protected static void Thanh(JToken r) { Assert.True((bool)r["Success"], (string)r["Message"] ?? (string)r["Error"]); }
+
         protected JToken Post(string service, string operation, object body)
         {
             var content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");

@@ -18,8 +18,6 @@ namespace WCF.Tests
 
         private JToken Kho(string op, object body) { return Post("KHO_QuanLyKho", op, body); }
 
-        private static void Thanh(JToken r) { Assert.True((bool)r["Success"], (string)r["Message"]); }
-
         private int ThemPhieuNhap(int idKho, string ma, string ngay)
         {
             Thanh(Kho("PhieuNhapKho_ThemPhieu", new { checkLogin = Login("NV01"), MaPhieu = ma, NgayNhap = ngay, idThuKho = thuKho, idNguoiDatHang = thuKho, idKho = idKho }));

@@ -26,8 +26,6 @@ namespace WCF.Tests
 
         private static string DuongDan(string duongDanTapTin) { return (string)Db.Scalar("SELECT GiaTri1 FROM tbBM_HT_Setting WHERE id = 'FolderShared'") + duongDanTapTin; }
 
-        private static void Thanh(JToken r) { Assert.True((bool)r["Success"], (string)r["Message"] ?? (string)r["Error"]); }
-
         private object PhieuYCTT(string login, int id, string ma, double soTien, int[] nhanHang, params object[] dinhKem)
         {
             return new { checkLogin = Login(login), idPhieu = id, CongTy = "CTY", MaPhieu = ma, idNguoiYeuCau = nguoiYeuCau, BoPhan = "Kho", NgayYeuCau = "2026/12/01",

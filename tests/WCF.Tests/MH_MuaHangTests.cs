@@ -23,8 +23,6 @@ namespace WCF.Tests
             Db.Exec("INSERT INTO tbKho_DM_HangHoa (MaHangNCC, MaHangHoa, TenHangHoa, PhanLoai) VALUES ('N1', 'HH1', 'Cám heo', 'Thức ăn'), ('N2', 'HH2', 'Vắc xin', 'Thuốc')");
         }
 
-        private static void Thanh(JToken r) { Assert.True((bool)r["Success"], (string)r["Message"] ?? (string)r["Error"]); }
-
         private object Phieu(string login, int id, string ma, double soLuong)
         {
             return new { checkLogin = Login(login), idPhieu = id, CongTy = "CTY", MaPhieu = ma, idNguoiYeuCau = nguoiYeuCau, NgayYeuCau = "2026/03/15", BoPhan = "Chăn nuôi",
