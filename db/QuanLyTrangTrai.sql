@@ -1052,6 +1052,12 @@ $$ SELECT COALESCE((SELECT TenNhanVien FROM tbNS_NV_NhanVien WHERE tbNS_NV_NhanV
 CREATE FUNCTION XemKhuVuc(idNhanVien text, idKhuVuc integer) RETURNS boolean LANGUAGE sql STABLE AS
 $$ SELECT COALESCE($1, '') = '' OR EXISTS (SELECT 1 FROM tbBM_PQ_PhanQuyenKhuVuc q WHERE q.idNhanVien = NULLIF($1, '')::integer AND q.idKhuVuc = $2) $$;
 
+-- The rule of every sp_load_* called (id, TuNgay, DenNgay, idNhanVien): with an id, that row (the
+-- dates then come as ''); else the rows whose date lies in the range; both within the user's areas.
+CREATE FUNCTION ChonPhieu(id text, TuNgay text, DenNgay text, idNhanVien text, idPhieu integer, Ngay timestamp, idKhuVuc integer) RETURNS boolean LANGUAGE sql STABLE AS
+$$ SELECT (CASE WHEN COALESCE($1, '') <> '' THEN $5 = NULLIF($1, '')::integer ELSE $6::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
+     AND XemKhuVuc($4, $7) $$;
+
 CREATE FUNCTION TenKhuVuc(id integer) RETURNS varchar LANGUAGE sql STABLE AS
 $$ SELECT COALESCE((SELECT KhuVuc FROM tbBM_PQ_KhuVuc WHERE tbBM_PQ_KhuVuc.id = $1), '') $$;
 
@@ -1074,8 +1080,7 @@ FROM tbBT_PhieuYeuCau t;
 
 CREATE FUNCTION sp_load_BT_PhieuYeuCau(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwBT_PhieuYeuCau LANGUAGE sql STABLE AS
 $$ SELECT * FROM vwBT_PhieuYeuCau v
-   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayYeuCau::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
-     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
+   WHERE ChonPhieu($1, $2, $3, $4, v.id, v.NgayYeuCau, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
 
 -- IT requests.
 CREATE VIEW vwIT_PhieuYeuCau AS
@@ -1085,8 +1090,7 @@ FROM tbIT_PhieuYeuCau t;
 
 CREATE FUNCTION sp_load_IT_PhieuYeuCau(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwIT_PhieuYeuCau LANGUAGE sql STABLE AS
 $$ SELECT * FROM vwIT_PhieuYeuCau v
-   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayYeuCau::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
-     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
+   WHERE ChonPhieu($1, $2, $3, $4, v.id, v.NgayYeuCau, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
 
 -- Sales delivery notes.
 CREATE VIEW vwKD_PhieuXuatHang AS
@@ -1097,8 +1101,7 @@ FROM tbKD_PhieuXuatHang t;
 
 CREATE FUNCTION sp_load_KD_PhieuXuatHang(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwKD_PhieuXuatHang LANGUAGE sql STABLE AS
 $$ SELECT * FROM vwKD_PhieuXuatHang v
-   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayXuat::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
-     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayXuat, v.id $$;
+   WHERE ChonPhieu($1, $2, $3, $4, v.id, v.NgayXuat, v.idKhuVuc) ORDER BY v.NgayXuat, v.id $$;
 
 -- Group delivery notes.
 CREATE VIEW vwTD_PhieuXuat AS
@@ -1109,8 +1112,7 @@ FROM tbTD_PhieuXuat t;
 
 CREATE FUNCTION sp_load_TD_PhieuXuat(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwTD_PhieuXuat LANGUAGE sql STABLE AS
 $$ SELECT * FROM vwTD_PhieuXuat v
-   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayXuat::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
-     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayXuat, v.id $$;
+   WHERE ChonPhieu($1, $2, $3, $4, v.id, v.NgayXuat, v.idKhuVuc) ORDER BY v.NgayXuat, v.id $$;
 
 -- Warehouse: stock-in and stock-out notes and their lines.
 CREATE VIEW vwKho_HH_NhapKho AS
@@ -1192,8 +1194,7 @@ FROM tbKT_PhieuYeuCauThanhToan t LEFT JOIN tbKT_DM_NhaCungCap n ON n.id = t.idNh
 
 CREATE FUNCTION sp_load_KT_PhieuYeuCauThanhToan(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwKT_PhieuYeuCauThanhToan LANGUAGE sql STABLE AS
 $$ SELECT * FROM vwKT_PhieuYeuCauThanhToan v
-   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayThanhToan::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
-     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayThanhToan, v.id $$;
+   WHERE ChonPhieu($1, $2, $3, $4, v.id, v.NgayThanhToan, v.idKhuVuc) ORDER BY v.NgayThanhToan, v.id $$;
 
 CREATE VIEW vwKT_PhieuDeNghiTamUng AS
 SELECT t.*, TenKhuVuc(t.idKhuVuc) AS KhuVuc, TenNhanVien(t.idNguoiYeuCau) AS NguoiYeuCau,
@@ -1202,8 +1203,7 @@ FROM tbKT_PhieuDeNghiTamUng t;
 
 CREATE FUNCTION sp_load_KT_PhieuDeNghiTamUng(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwKT_PhieuDeNghiTamUng LANGUAGE sql STABLE AS
 $$ SELECT * FROM vwKT_PhieuDeNghiTamUng v
-   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayYeuCau::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
-     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
+   WHERE ChonPhieu($1, $2, $3, $4, v.id, v.NgayYeuCau, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
 
 -- Purchasing.
 CREATE FUNCTION sp_load_Kho_DM_HangHoa(PhanLoai text, TuKhoa text)
@@ -1219,8 +1219,7 @@ FROM tbMH_PhieuYeuCauMuaHang t;
 
 CREATE FUNCTION sp_load_MH_PhieuYCMH(id text, TuNgay text, DenNgay text, idNhanVien text) RETURNS SETOF vwMH_PhieuYCMH LANGUAGE sql STABLE AS
 $$ SELECT * FROM vwMH_PhieuYCMH v
-   WHERE (CASE WHEN COALESCE($1, '') <> '' THEN v.id = NULLIF($1, '')::integer ELSE v.NgayYeuCau::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
-     AND XemKhuVuc($4, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
+   WHERE ChonPhieu($1, $2, $3, $4, v.id, v.NgayYeuCau, v.idKhuVuc) ORDER BY v.NgayYeuCau, v.id $$;
 
 -- One row per area and currency: the year's totals (quantity times unit price) by month.
 CREATE FUNCTION sp_load_MH_PhieuYCMH_ThongKe(Nam text, idKhuVuc text)
