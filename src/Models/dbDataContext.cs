@@ -35,10 +35,15 @@ namespace WCF.Models
 		{
 			get
 			{
-				var cs = global::System.Configuration.ConfigurationManager.ConnectionStrings["QuanLyTrangTraiConnectionString"];
-				return System.Data.Common.DbProviderFactories.GetFactory(cs == null || string.IsNullOrEmpty(cs.ProviderName) ? "System.Data.SqlClient" : cs.ProviderName);
+				if (provider == null)
+				{
+					var cs = global::System.Configuration.ConfigurationManager.ConnectionStrings["QuanLyTrangTraiConnectionString"];
+					provider = System.Data.Common.DbProviderFactories.GetFactory(cs == null || string.IsNullOrEmpty(cs.ProviderName) ? "System.Data.SqlClient" : cs.ProviderName);
+				}
+				return provider;
 			}
 		}
+		private static System.Data.Common.DbProviderFactory provider;
 
 		/// <summary>
 		/// A new, closed connection of that provider to the given connection string.
