@@ -1,7 +1,8 @@
 -- The QuanLyTrangTrai database for PostgreSQL: every table that src/Models maps, with the
 -- code's own names unquoted (PostgreSQL folds them to lower case, as the stand-in does with
--- LINQ's [Name]), then the foreign keys whose associations delete in cascade, then the
--- sp_load_* stored procedures as functions (their arguments come as text, see stubs/SqlStandIn).
+-- LINQ's [Name]), then every foreign key that the models mark (ON DELETE CASCADE where their
+-- DeleteRule says so), then the sp_load_* stored procedures as functions (their arguments come
+-- as text, see stubs/SqlStandIn).
 
 CREATE TABLE tbBM_PQ_PhanQuyenNhomLLV (
     idNhanVien integer NOT NULL,
@@ -1039,6 +1040,142 @@ ALTER TABLE tbNS_NS_ThongBao_TrangThai ADD FOREIGN KEY (idThongBao) REFERENCES t
 ALTER TABLE tbNS_XN_CapPhepChiTIet ADD FOREIGN KEY (idCapPhep) REFERENCES tbNS_XN_CapPhep (id) ON DELETE CASCADE;
 ALTER TABLE tbTD_PhieuXuatChiTiet ADD FOREIGN KEY (idPhieuXuat) REFERENCES tbTD_PhieuXuat (id) ON DELETE CASCADE;
 
+-- The other keys that the models mark IsForeignKey: a row still referenced cannot be deleted.
+ALTER TABLE tbAPI_HT_ThietBiDangNhap ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBM_HT_Log ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBM_PQ_PhanQuyenChucNang ADD FOREIGN KEY (idChucNang) REFERENCES tbBM_PQ_ChucNang (id);
+ALTER TABLE tbBM_PQ_PhanQuyenChucNang ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBM_PQ_PhanQuyenKhuVuc ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbBM_PQ_PhanQuyenKhuVuc ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBM_PQ_PhanQuyenNhomLLV ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBM_PQ_PhanQuyenNhomLLV ADD FOREIGN KEY (idNhomLLV) REFERENCES tbBM_PQ_NhomLLV (id);
+ALTER TABLE tbBT_PhieuYeuCau ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbBT_PhieuYeuCau ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBT_PhieuYeuCau ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBT_PhieuYeuCau ADD FOREIGN KEY (idNguoiYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBT_PhieuYeuCau ADD FOREIGN KEY (idTruongBoPhan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBT_PhieuYeuCau ADD FOREIGN KEY (idTruongBoPhanBT) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBT_PhieuYeuCau ADD FOREIGN KEY (idTruongNhomThucHien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbBT_PhieuYeuCau_NhanVienThucHien ADD FOREIGN KEY (idNguoiThucHien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbIT_PhieuYeuCau ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbIT_PhieuYeuCau ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbIT_PhieuYeuCau ADD FOREIGN KEY (idNguoiNhanYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbIT_PhieuYeuCau ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbIT_PhieuYeuCau ADD FOREIGN KEY (idNguoiYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbIT_PhieuYeuCau ADD FOREIGN KEY (idTruongBoPhan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKD_PhieuXuatHang ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbKD_PhieuXuatHang ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKD_PhieuXuatHang ADD FOREIGN KEY (idNguoiKiemSoat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKD_PhieuXuatHang ADD FOREIGN KEY (idNguoiLapPhieu) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKD_PhieuXuatHang ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKD_PhieuXuatHang ADD FOREIGN KEY (idNguoiVanChuyen) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKD_PhieuXuatHang ADD FOREIGN KEY (idNguoiXuatHang) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKD_PhieuXuatHang ADD FOREIGN KEY (idTruongNhom) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_BC_KetQuaKinhDoanh ADD FOREIGN KEY (idDMKQKD) REFERENCES tbKT_BC_DM_KetQuaKinhDoanh (id);
+ALTER TABLE tbKT_BC_Xuong_Quy_Nam ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_BC_Xuong_Quy_Nam ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_BC_Xuong_Quy_Nam ADD FOREIGN KEY (idXuong) REFERENCES tbKT_BC_DM_Xuong (id);
+ALTER TABLE tbKT_PhieuDeNghiTamUng ADD FOREIGN KEY (idKeToan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuDeNghiTamUng ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbKT_PhieuDeNghiTamUng ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuDeNghiTamUng ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuDeNghiTamUng ADD FOREIGN KEY (idNguoiYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuDeNghiTamUng ADD FOREIGN KEY (idTruongBoPhan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan ADD FOREIGN KEY (idKeToan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan ADD FOREIGN KEY (idNguoiYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan ADD FOREIGN KEY (idNhaCungCap) REFERENCES tbKT_DM_NhaCungCap (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan ADD FOREIGN KEY (idTruongBoPhan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan_ChungTu ADD FOREIGN KEY (idPhieuYeuCauThanhToan) REFERENCES tbKT_PhieuYeuCauThanhToan (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan_PhieuNhanHang ADD FOREIGN KEY (idPhieuNhanHang) REFERENCES tbMH_PhieuNhanHang (id);
+ALTER TABLE tbKT_PhieuYeuCauThanhToan_PhieuYCMH ADD FOREIGN KEY (idPhieuYCMH) REFERENCES tbMH_PhieuYeuCauMuaHang (id);
+ALTER TABLE tbKho_HH2_NhapKho ADD FOREIGN KEY (idKho) REFERENCES tbKho_DM_Kho (id);
+ALTER TABLE tbKho_HH2_NhapKhoChiTiet ADD FOREIGN KEY (idHangHoa) REFERENCES tbKho_DM2_HangHoa (id);
+ALTER TABLE tbKho_HH2_XuatKho ADD FOREIGN KEY (idKho) REFERENCES tbKho_DM_Kho (id);
+ALTER TABLE tbKho_HH2_XuatKho ADD FOREIGN KEY (idNguoiYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH2_XuatKho ADD FOREIGN KEY (idThuKho) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH2_XuatKhoChiTiet ADD FOREIGN KEY (idNhapKhoChiTiet) REFERENCES tbKho_HH2_NhapKhoChiTiet (id);
+ALTER TABLE tbKho_HH_NhapKho ADD FOREIGN KEY (idKho) REFERENCES tbKho_DM_Kho (id);
+ALTER TABLE tbKho_HH_NhapKho ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_NhapKho ADD FOREIGN KEY (idNguoiDatHang) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_NhapKho ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_NhapKho ADD FOREIGN KEY (idThuKho) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_NhapKhoChiTiet ADD FOREIGN KEY (idHangHoa) REFERENCES tbKho_DM_HangHoa (id);
+ALTER TABLE tbKho_HH_NhapKhoChiTiet ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_NhapKhoChiTiet ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_NhapKhoChiTiet ADD FOREIGN KEY (idNguoiYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_XuatKho ADD FOREIGN KEY (idKho) REFERENCES tbKho_DM_Kho (id);
+ALTER TABLE tbKho_HH_XuatKho ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_XuatKho ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_XuatKho ADD FOREIGN KEY (idThuKho) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_XuatKho ADD FOREIGN KEY (idTruongBoPhan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_XuatKhoChiTiet ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_XuatKhoChiTiet ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbKho_HH_XuatKhoChiTiet ADD FOREIGN KEY (idNhapKhoChiTiet) REFERENCES tbKho_HH_NhapKhoChiTiet (id);
+ALTER TABLE tbMH_PhieuNhanHang ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbMH_PhieuNhanHang ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuNhanHang ADD FOREIGN KEY (idNguoiDatHang) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuNhanHang ADD FOREIGN KEY (idNguoiKiemSoat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuNhanHang ADD FOREIGN KEY (idNguoiNhanHang) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuNhanHang ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuNhanHangChiTiet ADD FOREIGN KEY (idPhieuYeuCauMuaHangChiTiet) REFERENCES tbMH_PhieuYeuCauMuaHangChiTIet (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHang ADD FOREIGN KEY (idKeToan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHang ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHang ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHang ADD FOREIGN KEY (idNguoiNhanYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHang ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHang ADD FOREIGN KEY (idNguoiYeuCau) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHang ADD FOREIGN KEY (idThuKho) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHang ADD FOREIGN KEY (idTruongBoPhan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbMH_PhieuYeuCauMuaHangChiTIet ADD FOREIGN KEY (idHangHoa) REFERENCES tbKho_DM_HangHoa (id);
+ALTER TABLE tbNS_LLV_LichLamViec ADD FOREIGN KEY (idCa) REFERENCES tbNS_LLV_DM_Ca (id);
+ALTER TABLE tbNS_LLV_LichLamViec ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_LLV_LichLamViec ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_LLV_LichLamViec ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_LLV_NgayPhepBaoLuu ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_LLV_NgayPhepBaoLuu ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_LLV_TangCa ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_LLV_TangCa ADD FOREIGN KEY (idNhanSu) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_LLV_TangCa ADD FOREIGN KEY (idTruongBoPhan) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_LLV_TangCaChiTiet ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NA_DatAn ADD FOREIGN KEY (Ngay, Buoi) REFERENCES tbNS_NA_ThoiGian_ThucDon (Ngay, Buoi);
+ALTER TABLE tbNS_NA_DatAn ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NA_Logs ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NS_ThongBao ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NS_ThongBao ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NS_ThongBao_TrangThai ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_ChuyenCongTy ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_Logs ADD FOREIGN KEY (api_idNhanVienBamTheRa) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_Logs ADD FOREIGN KEY (api_idNhanVienBamTheVao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_Logs ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_NghiPhep ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_NghiPhep ADD FOREIGN KEY (idNguoiDuyet) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_NghiPhep ADD FOREIGN KEY (idNguoiQuanLy) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_NghiPhep ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_NghiPhep ADD FOREIGN KEY (idNhanSu) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_NghiPhep ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_NhanVien ADD FOREIGN KEY (idBoPhan) REFERENCES tbNS_NV_DM_BoPhan (id);
+ALTER TABLE tbNS_NV_NhanVien ADD FOREIGN KEY (idChucVu) REFERENCES tbNS_NV_DM_ChucVu (id);
+ALTER TABLE tbNS_NV_NhanVien ADD FOREIGN KEY (idNhanVienQuanLy) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_NhanVien ADD FOREIGN KEY (idNhom) REFERENCES tbNS_NV_DM_Nhom (id);
+ALTER TABLE tbNS_NV_NhanVien ADD FOREIGN KEY (idNhomLLV) REFERENCES tbBM_PQ_NhomLLV (id);
+ALTER TABLE tbNS_NV_QuanHeNhanThan ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_QuanHeTrongTapDoan ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_NV_QuanHeTrongTapDoan ADD FOREIGN KEY (idNhanVienQuanHe) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_XN_CapPhep ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_XN_CapPhepChiTIet ADD FOREIGN KEY (idXeNang) REFERENCES tbNS_XN_XeNang (id);
+ALTER TABLE tbNS_XN_Logs ADD FOREIGN KEY (idNhanVien) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbNS_XN_Logs ADD FOREIGN KEY (idXeNang) REFERENCES tbNS_XN_XeNang (id);
+ALTER TABLE tbTD_PhieuXuat ADD FOREIGN KEY (idKhuVuc) REFERENCES tbBM_PQ_KhuVuc (id);
+ALTER TABLE tbTD_PhieuXuat ADD FOREIGN KEY (idNguoiCapNhat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbTD_PhieuXuat ADD FOREIGN KEY (idNguoiDuyet) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbTD_PhieuXuat ADD FOREIGN KEY (idNguoiGiaoHang) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbTD_PhieuXuat ADD FOREIGN KEY (idNguoiKiemSoat) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbTD_PhieuXuat ADD FOREIGN KEY (idNguoiTao) REFERENCES tbNS_NV_NhanVien (id);
+ALTER TABLE tbTD_PhieuXuat ADD FOREIGN KEY (idNguoiVanChuyen) REFERENCES tbNS_NV_NhanVien (id);
+
 -- ---------------------------------------------------------------------------------------------
 -- Stored procedures. Each sp_load_* is a function over a view that joins the names its callers
 -- read; names that may be missing come back as '' since the callers copy them as they are.
@@ -1053,10 +1190,10 @@ CREATE FUNCTION XemKhuVuc(idNhanVien text, idKhuVuc integer) RETURNS boolean LAN
 $$ SELECT COALESCE($1, '') = '' OR EXISTS (SELECT 1 FROM tbBM_PQ_PhanQuyenKhuVuc q WHERE q.idNhanVien = NULLIF($1, '')::integer AND q.idKhuVuc = $2) $$;
 
 -- The rule of every sp_load_* called (id, TuNgay, DenNgay, idNhanVien): with an id, that row (the
--- dates then come as ''); else the rows whose date lies in the range; both within the user's areas.
+-- dates then come as ''); else the rows whose date lies in the range within the user's areas.
 CREATE FUNCTION ChonPhieu(id text, TuNgay text, DenNgay text, idNhanVien text, idPhieu integer, Ngay timestamp, idKhuVuc integer) RETURNS boolean LANGUAGE sql STABLE AS
-$$ SELECT (CASE WHEN COALESCE($1, '') <> '' THEN $5 = NULLIF($1, '')::integer ELSE $6::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date END)
-     AND XemKhuVuc($4, $7) $$;
+$$ SELECT CASE WHEN COALESCE($1, '') <> '' THEN $5 = NULLIF($1, '')::integer
+     ELSE $6::date BETWEEN NULLIF($2, '')::date AND NULLIF($3, '')::date AND XemKhuVuc($4, $7) END $$;
 
 CREATE FUNCTION TenKhuVuc(id integer) RETURNS varchar LANGUAGE sql STABLE AS
 $$ SELECT COALESCE((SELECT KhuVuc FROM tbBM_PQ_KhuVuc WHERE tbBM_PQ_KhuVuc.id = $1), '') $$;
@@ -1161,12 +1298,12 @@ $$ SELECT c.id, n.idKho, COALESCE(k.TenKho, ''), n.MaPhieu, n.NgayNhap::timestam
    WHERE n.idKho = NULLIF($1, '')::integer ORDER BY n.NgayNhap, c.id $$;
 
 -- Takings of the warehouse (every warehouse for idKho 0): Thu is the value issued (SLXuat times
--- the stock-in line's DonGia) on the stock-out date, Chi the value received (SLNhap times DonGia)
+-- the stock-out line's DonGia) on the stock-out date, Chi the value received (SLNhap times DonGia)
 -- on the stock-in date.
 CREATE FUNCTION Kho_ThuChi(idKho text, TuNgay text, DenNgay text) RETURNS TABLE (Ngay date, Thu float8, Chi float8) LANGUAGE sql STABLE AS
 $$ SELECT d, sum(thu)::float8, sum(chi)::float8 FROM (
-       SELECT x.NgayXuat::date AS d, xc.SLXuat * nc.DonGia AS thu, 0 AS chi
-       FROM tbKho_HH_XuatKhoChiTiet xc JOIN tbKho_HH_XuatKho x ON x.id = xc.idXuatKho JOIN tbKho_HH_NhapKhoChiTiet nc ON nc.id = xc.idNhapKhoChiTiet
+       SELECT x.NgayXuat::date AS d, xc.SLXuat * xc.DonGia AS thu, 0 AS chi
+       FROM tbKho_HH_XuatKhoChiTiet xc JOIN tbKho_HH_XuatKho x ON x.id = xc.idXuatKho
        WHERE NULLIF($1, '')::integer IN (0, x.idKho)
        UNION ALL
        SELECT n.NgayNhap::date, 0, nc.SLNhap * nc.DonGia
@@ -1209,7 +1346,9 @@ $$ SELECT * FROM vwKT_PhieuDeNghiTamUng v
 CREATE FUNCTION sp_load_Kho_DM_HangHoa(PhanLoai text, TuKhoa text)
 RETURNS TABLE (id integer, MaHangNCC varchar, MaHangHoa varchar, TenHangHoa varchar, GhiChu varchar, PhanLoai varchar) LANGUAGE sql STABLE AS
 $$ SELECT h.id, h.MaHangNCC, h.MaHangHoa, h.TenHangHoa, h.GhiChu, h.PhanLoai FROM tbKho_DM_HangHoa h
-   WHERE $1 = 'TatCa' OR h.PhanLoai = $1 ORDER BY h.MaHangHoa $$;
+   WHERE ($1 = 'TatCa' OR h.PhanLoai = $1)
+     AND (COALESCE($2, '') = '' OR h.MaHangNCC ILIKE '%' || $2 || '%' OR h.MaHangHoa ILIKE '%' || $2 || '%' OR h.TenHangHoa ILIKE '%' || $2 || '%')
+   ORDER BY h.MaHangHoa $$;
 
 CREATE VIEW vwMH_PhieuYCMH AS
 SELECT t.*, t.GhiChu AS GhiChuPhieu, TenKhuVuc(t.idKhuVuc) AS KhuVuc, TenNhanVien(t.idNguoiYeuCau) AS NguoiYeuCau,

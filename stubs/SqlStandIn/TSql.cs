@@ -39,6 +39,8 @@ namespace SqlStandIn
                 {
                     t.RemoveRange(i, 2); i--; continue;
                 }
+                // SQL Server's default collation compares without case; PostgreSQL's LIKE with case.
+                if (t[i].Is("LIKE")) t[i].Text = "ILIKE";
                 if (t[i].Kind == "br") { t[i] = new Tok("q", "\"" + t[i].Text.Substring(1, t[i].Text.Length - 2).ToLowerInvariant() + "\""); }
                 // as 'Alias' names a column in T-SQL; PostgreSQL needs "Alias".
                 if (t[i].Kind == "str" && Prev(t, i) >= 0 && t[Prev(t, i)].Is("as"))

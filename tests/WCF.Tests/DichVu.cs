@@ -35,7 +35,8 @@ namespace WCF.Tests
             var p = Process.Start(new ProcessStartInfo("bash", "db/setup.sh " + Database) { WorkingDirectory = Root, UseShellExecute = false });
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
-            // Test data only: NOT NULL columns that a seed leaves out get an empty value.
+            // Test data only: NOT NULL columns that a seed leaves out get an empty value, and
+            // references (id...) the first row of their table.
             Db.Exec(@"DO $$ DECLARE c record; BEGIN
                 FOR c IN SELECT table_name, column_name, data_type FROM information_schema.columns
                     WHERE table_schema = 'public' AND is_nullable = 'NO' AND column_default IS NULL LOOP
@@ -43,7 +44,7 @@ namespace WCF.Tests
                         CASE WHEN c.data_type LIKE 'timestamp%' OR c.data_type = 'date' THEN 'localtimestamp'
                              WHEN c.data_type LIKE 'time%' THEN '''00:00'''
                              WHEN c.data_type IN ('character varying', 'text') THEN ''''''
-                             WHEN c.data_type = 'bytea' THEN '''''' ELSE '0' END);
+                             WHEN c.data_type = 'bytea' THEN '''''' WHEN c.column_name LIKE 'id_%' THEN '1' ELSE '0' END);
                 END LOOP; END $$;");
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

@@ -79,6 +79,7 @@ namespace WCF.Tests
         public void ThongKeChoDuyet_QuanLyThayPhieuChoDuyetCacPhanHe()
         {
             Db.Exec("INSERT INTO tbNS_NV_NghiPhep (idNhanVien, idNguoiQuanLy, TuNgay, DenNgay, SoNgay, HinhThuc) VALUES (@p0, @p1, '2026-12-01', '2026-12-02', 2, 'Phép năm')", nhanVien, quanLy);
+            Db.Exec("INSERT INTO tbBM_PQ_KhuVuc (KhuVuc, Module) VALUES ('Văn phòng', 'IT-PhieuYeuCau')");
             Db.Exec("INSERT INTO tbIT_PhieuYeuCau (MaPhieu, idNguoiYeuCau, idTruongBoPhan, NoiDungYeuCau) VALUES ('IT-1', @p0, @p1, 'Máy in')", nhanVien, quanLy);
             Db.Exec("INSERT INTO tbNS_LLV_TangCa (MaPhieu, idNguoiLapBang, idTruongBoPhan, idNhanSu, idNguoiCapNhat) VALUES ('TC-1', @p0, @p1, @p0, @p0)", nhanVien, quanLy);
             var r = Post("HT_HeThong", "lsThongKeChoDuyet", new { checkLogin = Login("QL01") });

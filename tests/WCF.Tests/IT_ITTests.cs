@@ -42,8 +42,10 @@ namespace WCF.Tests
 
             var ds = Post("IT_IT", "PhieuYeuCauIT_DanhSachPhieu", new { checkLogin = Login("NV01"), TuNgay = "2026/12/01", DenNgay = "2026/12/31" });
             Assert.Equal("Máy chiếu", (string)ds["lsPhieuYeuCauIT"].Single()["NoiDungYeuCau"]);
-            var tt = Post("IT_IT", "PhieuYeuCauIT_ThongTin", new { checkLogin = Login("NV01"), idPhieu = id });
+            // The department head holds no area, yet opens the request he must approve.
+            var tt = Post("IT_IT", "PhieuYeuCauIT_ThongTin", new { checkLogin = Login("TBP"), idPhieu = id });
             Assert.True((bool)tt["Success"], tt.ToString());
+            Assert.Equal("Máy chiếu", (string)tt["PhieuYeuCauIT"]["NoiDungYeuCau"]);
 
             Assert.False((bool)Post("IT_IT", "PhieuYeuCauIT_DuyetPhieu", new { checkLogin = Login("NV01"), idPhieu = id, BoPhanDuyet = "TruongBoPhan" })["Success"]);
             Assert.True((bool)Post("IT_IT", "PhieuYeuCauIT_DuyetPhieu", new { checkLogin = Login("TBP"), idPhieu = id, BoPhanDuyet = "TruongBoPhan" })["Success"]);

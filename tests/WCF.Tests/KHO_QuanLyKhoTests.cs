@@ -131,22 +131,22 @@ namespace WCF.Tests
             Assert.Equal(6, (double)daXuat["SLTon"]);
             Assert.Null((double?)ton.Single(t => (int)t["idNhapKhoChiTIet"] == conNguyen)["SLXuat"]);
 
-            // Thu: value issued at the stock-in price; Chi: value received.
+            // Thu: value issued at the stock-out line's price (7, not the stock-in 5); Chi: value received.
             var nam = Kho("ThongKe_DoanhThuChiTiet", new { checkLogin = Login("NV01"), idKho = 1, Nam = 2026 });
             Assert.True((bool)nam["Success"], (string)nam["Error"]);
-            Assert.Equal(new[] { "05/03/2026:0:50", "20/03/2026:20:0", "01/04/2026:0:6" }, nam["lsDoanhThuNam"].Select(r => r["Ngay"] + ":" + r["Thu"] + ":" + r["Chi"]));
+            Assert.Equal(new[] { "05/03/2026:0:50", "20/03/2026:28:0", "01/04/2026:0:6" }, nam["lsDoanhThuNam"].Select(r => r["Ngay"] + ":" + r["Thu"] + ":" + r["Chi"]));
             Assert.Equal(3, Kho("ThongKe_DoanhThuChiTiet", new { checkLogin = Login("NV01"), idKho = 0, Nam = 2026 })["lsDoanhThuNam"].Count());
 
             var ngay = Kho("ThongKe_BieuDoNgay", new { checkLogin = Login("NV01"), idKho = 0, Nam = 2026, Thang = 3 });
             Assert.True((bool)ngay["Success"], (string)ngay["Error"]);
             Assert.Equal(31, ngay["lsBieuDoNgay"].Count());
             Assert.Equal(10050, (double)ngay["lsBieuDoNgay"][4]["Chi"]);
-            Assert.Equal(20, (double)ngay["lsBieuDoNgay"][19]["Thu"]);
+            Assert.Equal(28, (double)ngay["lsBieuDoNgay"][19]["Thu"]);
 
             var thang = Kho("ThongKe_BieuDoThang", new { checkLogin = Login("NV01"), idKho = 1, Nam = 2026 });
             Assert.True((bool)thang["Success"], (string)thang["Error"]);
             Assert.Equal(12, thang["lsBieuDoThang"].Count());
-            Assert.Equal("3:20:50", thang["lsBieuDoThang"][2]["Thang"] + ":" + thang["lsBieuDoThang"][2]["Thu"] + ":" + thang["lsBieuDoThang"][2]["Chi"]);
+            Assert.Equal("3:28:50", thang["lsBieuDoThang"][2]["Thang"] + ":" + thang["lsBieuDoThang"][2]["Thu"] + ":" + thang["lsBieuDoThang"][2]["Chi"]);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace WCF.Tests
             var ds = Post("MH_MuaHang", "lsDanhMucHangHoa", new { checkLogin = Login("NV01") });
             Assert.Equal(new[] { "HH1", "HH2" }, ds["lsDanhMucHangHoa"].Select(h => (string)h["MaHangHoa"]));
             Assert.Equal(new[] { "Thuốc", "Thức ăn" }, ds["lsDanhMucHangHoa_PhanLoai"].Select(h => (string)h["PhanLoai"]).OrderBy(p => p, StringComparer.Ordinal));
-            Assert.Equal("Vắc xin", (string)Post("MH_MuaHang", "lsDanhMucHangHoa_TimKiem", new { checkLogin = Login("NV01"), PhanLoai = "", TuKhoa = "xin" })["lsDanhMucHangHoa"].Single()["TenHangHoa"]);
+            Assert.Equal("Cám heo", (string)Post("MH_MuaHang", "lsDanhMucHangHoa_TimKiem", new { checkLogin = Login("NV01"), PhanLoai = "", TuKhoa = "cám" })["lsDanhMucHangHoa"].Single()["TenHangHoa"]);
             Assert.Empty(Post("MH_MuaHang", "lsDanhMucHangHoa_TimKiem", new { checkLogin = Login("NV01"), PhanLoai = "Thuốc", TuKhoa = "Cám" })["lsDanhMucHangHoa"]);
 
             Assert.Equal("Bạn không có quyền thực hiện thao tác này.", (string)Post("MH_MuaHang", "DanhMucHangHoa_Them", new { checkLogin = Login("NV01"), MaHangHoa = "HH3", TenHangHoa = "x" })["Message"]);
@@ -49,6 +49,10 @@ namespace WCF.Tests
 
             Db.Exec("INSERT INTO tbMH_PhieuYeuCauMuaHang (MaPhieu) VALUES ('PO-9'); INSERT INTO tbMH_PhieuYeuCauMuaHangChiTIet (idPhieuYeuCau, idHangHoa) VALUES (1, 3)");
             Assert.Equal("DM Hàng hóa này đang được sử dụng nên không thể xóa.", (string)Post("MH_MuaHang", "DanhMucHangHoa_Xoa", HangHoa(3, "", ""))["Message"]);
+            // An item on a stock-in line: the database refuses, and the line keeps it.
+            Db.Exec("INSERT INTO tbKho_DM_Kho (MaKho, TenKho) VALUES ('K1', 'Kho A'); INSERT INTO tbKho_HH_NhapKho (MaPhieu) VALUES ('NK-1'); INSERT INTO tbKho_HH_NhapKhoChiTiet (idNhapKho, idHangHoa) VALUES (1, 1)");
+            Assert.False((bool)Post("MH_MuaHang", "DanhMucHangHoa_Xoa", HangHoa(1, "", ""))["Success"]);
+            Assert.Equal("Cám heo", Db.Scalar("SELECT h.TenHangHoa FROM tbKho_HH_NhapKhoChiTiet c JOIN tbKho_DM_HangHoa h ON h.id = c.idHangHoa"));
             Thanh(Post("MH_MuaHang", "DanhMucHangHoa_Xoa", HangHoa(2, "", "")));
             Assert.Equal(2L, Db.Scalar("SELECT count(*) FROM tbKho_DM_HangHoa"));
         }
