@@ -380,7 +380,7 @@ namespace WCF.API
                 db.Transaction.Commit();
 
                 //Gửi Noti cho trưởng nhóm thực hiện
-                string Header = "Yêu càu BT: " + phieu.MaPhieu;
+                string Header = "Yêu cầu BT: " + phieu.MaPhieu;
                 string NoiDung = db.tbNS_NV_NhanViens.Where(p => p.id == phieu.idNguoiYeuCau).SingleOrDefault().TenNhanVien + ", " + phieu.NgayYeuCau.ToString("dd/MM/yyyy") + ", " + phieu.NoiDungYeuCau;
                 clsMobiles.SendNotiMobile(db, "BT_PhieuYeuCau", phieu.id.ToString(), Header, NoiDung, Convert.ToInt32(thongtin.idTruongNhomThucHien));
                 

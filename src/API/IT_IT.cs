@@ -341,7 +341,7 @@ namespace WCF.API
                 if (phieu == null)
                     throw new Exception("Không tìm thấy phiếu này");
                 if (model.BoPhanDuyet != "TruongBoPhan" && model.BoPhanDuyet != "NguoiNhanYeuCau")
-                    throw new Exception("Truyền tham số BoPhanDuyet là TruongBoPhan, TruongBoPhan");
+                    throw new Exception("Truyền tham số BoPhanDuyet là TruongBoPhan, NguoiNhanYeuCau");
                 if (model.BoPhanDuyet == "TruongBoPhan")
                 {
                     if (phieu.TruongBoPhan_NgayDuyet != null)

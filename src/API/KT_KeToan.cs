@@ -797,10 +797,10 @@ namespace WCF.API
                 db.SubmitChanges();
 
                 File.Delete(clsFunctions.FolderShared(db) + item.DuongDanTapTin);
-                clsFunctions.Logs(db, user.id, "Xóa đính kèm PYCTT", phieu.MaPhieu + "\n" + Path.GetFileName(item.DuongDanTapTin));
+                clsFunctions.Logs(db, user.id, "Xóa đính kèm PYCTT", phieu.MaPhieu + "\n" + Path.GetFileName(item.DuongDanTapTin.Replace(@"\", "/")));
                 db.Transaction.Commit();
                 eModel.Success = true;
-                eModel.Message = "Xóa đính kèm PYCTT thành công: " + Path.GetFileName(item.DuongDanTapTin);
+                eModel.Message = "Xóa đính kèm PYCTT thành công: " + Path.GetFileName(item.DuongDanTapTin.Replace(@"\", "/"));
             }
             catch (Exception ex)
             {
@@ -1650,10 +1650,10 @@ namespace WCF.API
                 db.SubmitChanges();
 
                 File.Delete(clsFunctions.FolderShared(db) + item.DuongDanTapTin);
-                clsFunctions.Logs(db, user.id, "Xóa đính kèm DNTU", phieu.MaPhieu + "\n" + Path.GetFileName(item.DuongDanTapTin));
+                clsFunctions.Logs(db, user.id, "Xóa đính kèm DNTU", phieu.MaPhieu + "\n" + Path.GetFileName(item.DuongDanTapTin.Replace(@"\", "/")));
                 db.Transaction.Commit();
                 eModel.Success = true;
-                eModel.Message = "Xóa đính kèm DNTU thành công: " + Path.GetFileName(item.DuongDanTapTin);
+                eModel.Message = "Xóa đính kèm DNTU thành công: " + Path.GetFileName(item.DuongDanTapTin.Replace(@"\", "/"));
             }
             catch (Exception ex)
             {

@@ -29,8 +29,8 @@ namespace WCF.API
                 result.Error = null;
                 dbDataContext data = dbDataContext.New();
 
-                List<tbNS_LLV_TangCa> lsTangCa = data.tbNS_LLV_TangCas.Where(p => p.NgayLapBang.Date >= Convert.ToDateTime(TuNgay) && p.NgayLapBang <= Convert.ToDateTime(DenNgay)).ToList();
-                List<tbNS_LLV_TangCaChiTiet> lsTangCaChiTiet = data.tbNS_LLV_TangCaChiTiets.Where(p => p.tbNS_LLV_TangCa.NgayLapBang.Date >= Convert.ToDateTime(TuNgay) && p.tbNS_LLV_TangCa.NgayLapBang <= Convert.ToDateTime(DenNgay)).ToList();
+                List<tbNS_LLV_TangCa> lsTangCa = data.tbNS_LLV_TangCas.Where(p => p.NgayLapBang.Date >= Convert.ToDateTime(TuNgay) && p.NgayLapBang.Date <= Convert.ToDateTime(DenNgay)).ToList();
+                List<tbNS_LLV_TangCaChiTiet> lsTangCaChiTiet = data.tbNS_LLV_TangCaChiTiets.Where(p => p.tbNS_LLV_TangCa.NgayLapBang.Date >= Convert.ToDateTime(TuNgay) && p.tbNS_LLV_TangCa.NgayLapBang.Date <= Convert.ToDateTime(DenNgay)).ToList();
                 List<tbNS_NV_NhanVien> lsnhanvien = data.tbNS_NV_NhanViens.Where(p => lsTangCa.Select(h => h.idNguoiLapBang).Contains(p.id) || lsTangCa.Select(h => h.idTruongBoPhan).Contains(p.id) || lsTangCa.Select(h => h.idNhanSu).Contains(p.id) || lsTangCaChiTiet.Select(h => h.idNhanVien).Contains(p.id)).ToList();
 
                 result.lsTangCa = new List<mNS_TangCa>();

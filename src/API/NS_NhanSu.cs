@@ -108,7 +108,6 @@ namespace WCF.API
                 objNV.LopHoc = "";
                 objNV.XepLoai = "";
                 objNV.DiemCuoiKhoa = "";
-                objNV.GhiChu = "";
                 objNV.Skin = "";
                 objNV.DaKhoa = false;
                 objNV.LoaiNhanVien = "NhanVien";

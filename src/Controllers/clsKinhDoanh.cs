@@ -101,7 +101,7 @@ namespace WCF.Controllers
                 {
                     log += "\nTruongNhom: " + clsFunctions.getTenNhanVien(db, phieuxh.idTruongNhom) + " => " + clsFunctions.getTenNhanVien(db, phieu.idTruongNhom);
                 }
-                // CongTy, idKhuVuc and idNguoiVanChuyen are copied without being logged.
+                // CongTy, idKhuVuc, idNguoiXuatHang and idNguoiVanChuyen are copied without being logged.
                 phieuxh.CongTy = phieu.CongTy;//công ty
                 phieuxh.idKhuVuc = phieu.idKhuVuc;//khu vực xuất
                 phieuxh.MaPhieu = phieu.MaPhieu;//mã phiếu
@@ -118,6 +118,7 @@ namespace WCF.Controllers
                 // Approval dates and the controller are cleared, so an edited slip must go through
                 // approval again.
                 phieuxh.TruongNhom_NgayDuyet = null;//Ngày up
+                phieuxh.idNguoiXuatHang = phieu.idNguoiXuatHang;//Người xuất hàng
                 phieuxh.idNguoiVanChuyen = phieu.idNguoiVanChuyen;//Người vận chuyển
                 phieuxh.NguoiVanChuyen_NgayDuyet = null;//Ngày duyệt vận chuyển
                 phieuxh.idNguoiKiemSoat = null;//Người kiểm soát

@@ -1,4 +1,5 @@
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace WCF.Tests
@@ -41,9 +42,13 @@ namespace WCF.Tests
             var them = Post("KD_KinhDoanh", "PhieuXuatHang_ThemPhieu", Phieu(0, ma, "a", "Gạo", "Cám"));
             Assert.True((bool)them["Success"], (string)them["Message"]);
             int id = (int)Db.Scalar("SELECT id FROM tbKD_PhieuXuatHang");
-            var sua = Post("KD_KinhDoanh", "PhieuXuatHang_SuaPhieu", Phieu(id, ma, "b", "Gạo"));
+            // The edit names a dispatcher that the note had not.
+            var suaPhieu = JObject.FromObject(Phieu(id, ma, "b", "Gạo"));
+            suaPhieu["idNguoiXuatHang"] = kho;
+            var sua = Post("KD_KinhDoanh", "PhieuXuatHang_SuaPhieu", suaPhieu);
             Assert.True((bool)sua["Success"], (string)sua["Message"]);
             Assert.Equal("b", Db.Scalar("SELECT GhiChu FROM tbKD_PhieuXuatHang"));
+            Assert.Equal(kho, Db.Scalar("SELECT idNguoiXuatHang FROM tbKD_PhieuXuatHang"));
 
             var ds = Post("KD_KinhDoanh", "PhieuXuatHang_DanhSachPhieu", new { checkLogin = Login("NV01"), TuNgay = "2026/12/01", DenNgay = "2026/12/31" });
             Assert.True((bool)ds["Success"], (string)ds["Message"]);

@@ -82,7 +82,8 @@ namespace WCF.Tests
             int idGiao = (int)Db.Scalar("SELECT id FROM tbKT_PhieuYeuCauThanhToan_ChungTu WHERE DuongDanTapTin LIKE '%Phieu_giao.jpg'");
             string giao = (string)Db.Scalar("SELECT DuongDanTapTin FROM tbKT_PhieuYeuCauThanhToan_ChungTu WHERE id = @p0", idGiao);
             Assert.True(File.Exists(DuongDan(giao)));
-            Thanh(Post("KT_KeToan", "PhieuYeuCauThanhToan_XoaDinhKem", new { checkLogin = Login("NV01"), idPhieu = id, idChiTietDinhKem = idGiao }));
+            Assert.Equal("Xóa đính kèm PYCTT thành công: " + id + "_Phieu_giao.jpg",
+                (string)Post("KT_KeToan", "PhieuYeuCauThanhToan_XoaDinhKem", new { checkLogin = Login("NV01"), idPhieu = id, idChiTietDinhKem = idGiao })["Message"]);
             Assert.False(File.Exists(DuongDan(giao)));
 
             var ds = Post("KT_KeToan", "PhieuYeuCauThanhToan_DanhSachPhieu", new { checkLogin = Login("NV01"), TuNgay = "2026/12/01", DenNgay = "2026/12/31" });
@@ -124,7 +125,8 @@ namespace WCF.Tests
             // Accounting, with the edit right on the screen, may attach to another's request and remove it.
             Thanh(Post("KT_KeToan", "PhieuDeNghiTamUng_ThemDinhKem", new { checkLogin = Login("KT"), idPhieu = id, lsDinhKem = new[] { TapTin("Vé.pdf") } }));
             int idVe = (int)Db.Scalar("SELECT id FROM tbKT_PhieuDeNghiTamUng_ChungTu WHERE DuongDanTapTin LIKE '%Ve.pdf'");
-            Thanh(Post("KT_KeToan", "PhieuDeNghiTamUng_XoaDinhKem", new { checkLogin = Login("KT"), idPhieu = id, idChiTietDinhKem = idVe }));
+            Assert.Equal("Xóa đính kèm DNTU thành công: " + id + "_Ve.pdf",
+                (string)Post("KT_KeToan", "PhieuDeNghiTamUng_XoaDinhKem", new { checkLogin = Login("KT"), idPhieu = id, idChiTietDinhKem = idVe })["Message"]);
 
             var ds = Post("KT_KeToan", "PhieuDeNghiTamUng_DanhSachPhieu", new { checkLogin = Login("NV01"), TuNgay = "2026/12/01", DenNgay = "2026/12/31" });
             Thanh(ds);

@@ -26,9 +26,10 @@ namespace WCF.Tests
             var them = Post("NS_NhanSu", "AddUser", new { checkLogin = Login("NV01"), MaNhanVien = "NV02", MatKhau = "x", TenNhanVien = "Lê B", BoPhan = "Kho", Nhom = "Nhóm 1", ChucVu = "Nhân viên", GhiChu = "" });
             Assert.False((bool)them["Success"]);
             Db.Quyen(nhanVien, "Views.NhanSu.ucNV_NhanVien");
-            them = Post("NS_NhanSu", "AddUser", new { checkLogin = Login("NV01"), MaNhanVien = "NV02", MatKhau = "x", TenNhanVien = "Lê B", BoPhan = "Kho", Nhom = "Nhóm 1", ChucVu = "Nhân viên", GhiChu = "" });
+            them = Post("NS_NhanSu", "AddUser", new { checkLogin = Login("NV01"), MaNhanVien = "NV02", MatKhau = "x", TenNhanVien = "Lê B", BoPhan = "Kho", Nhom = "Nhóm 1", ChucVu = "Nhân viên", GhiChu = "Thử việc 2 tháng" });
             Assert.True((bool)them["Success"], (string)them["Message"]);
             Assert.Equal("Kho", Db.Scalar("SELECT b.BoPhan FROM tbNS_NV_NhanVien n JOIN tbNS_NV_DM_BoPhan b ON b.id = n.idBoPhan WHERE MaNhanVien = 'NV02'"));
+            Assert.Equal("Thử việc 2 tháng", Db.Scalar("SELECT GhiChu FROM tbNS_NV_NhanVien WHERE MaNhanVien = 'NV02'"));
             Assert.Equal("Mã nhân viên bị trùng.", (string)Post("NS_NhanSu", "AddUser", new { checkLogin = Login("NV01"), MaNhanVien = "NV02", MatKhau = "x", TenNhanVien = "Lê B", BoPhan = "Kho", Nhom = "Nhóm 1", ChucVu = "Nhân viên", GhiChu = "" })["Message"]);
 
             var ds = Post("NS_NhanSu", "lsThongTinNhanVien", new { checkLogin = Login("NV01"), LoaiNhanVien = "NhanVien", TrangThai = "DangLamViec" });
@@ -168,9 +169,11 @@ namespace WCF.Tests
         public void TangCa_DanhSachThongTinDuyetTheoThuTuVaHoan()
         {
             int hr = Db.NhanVien("HR01", "Phòng Nhân Sự");
-            int id = (int)Db.Scalar("INSERT INTO tbNS_LLV_TangCa (CongTy, MaPhieu, idNguoiLapBang, NgayLapBang, idTruongBoPhan, idNhanSu, idNguoiCapNhat) VALUES ('CTY', 'TC-1', @p0, '2026-12-10', @p1, @p2, @p0) RETURNING id", nhanVien, quanLy, hr);
+            int id = (int)Db.Scalar("INSERT INTO tbNS_LLV_TangCa (CongTy, MaPhieu, idNguoiLapBang, NgayLapBang, idTruongBoPhan, idNhanSu, idNguoiCapNhat) VALUES ('CTY', 'TC-1', @p0, '2026-12-12 14:20', @p1, @p2, @p0) RETURNING id", nhanVien, quanLy, hr);
             Db.Exec("INSERT INTO tbNS_LLV_TangCaChiTiet (idTangCa, idNhanVien, Ngay, TGBD, TGKT, SoGioLamThem, MucDich) VALUES (@p0, @p1, '2026-12-10', '17:00', '19:30', 2.5, 'Kiểm kê')", id, nhanVien);
-            var ds = Get("NS_NhanSu", "lsTangCa/" + quanLy + "/20261201/20261231");
+            // A sheet made during the last day of the range is listed.
+            var ds = Get("NS_NhanSu", "lsTangCa/" + quanLy + "/20261201/20261212");
+            Assert.Equal("TC-1", (string)ds["lsTangCa"].Single()["MaPhieu"]);
             Assert.Equal("17:00", (string)ds["lsTangCaChiTiet"].Single()["TGBD"]);
             Assert.Equal("Trần Quản Lý", (string)Get("NS_NhanSu", "ThongTinTangCa/" + id)["TangCa"]["TruongBoPhan"]);
 
