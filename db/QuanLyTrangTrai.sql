@@ -1179,7 +1179,7 @@ ALTER TABLE tbTD_PhieuXuat ADD FOREIGN KEY (idNguoiVanChuyen) REFERENCES tbNS_NV
 -- ---------------------------------------------------------------------------------------------
 -- Stored procedures. Each sp_load_* is a function over a view that joins the names its callers
 -- read; names that may be missing come back as '' since the callers copy them as they are.
--- Arguments arrive as text ('' or NULL when not given). Where a user is passed, the rows are
+-- Arguments arrive as text ('' or NULL when not given). Where a user is passed, the lists are
 -- limited to the areas (idKhuVuc) that user holds in tbBM_PQ_PhanQuyenKhuVuc.
 -- ---------------------------------------------------------------------------------------------
 
