@@ -389,9 +389,16 @@ namespace WCF.API
             }
             catch (Exception ex)
             {
-                db.Transaction.Rollback();
+                if (db.Transaction.Connection != null)
+                {
+                    db.Transaction.Rollback();
+                }
                 phieuyeucau.Success = false;
                 phieuyeucau.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
             return phieuyeucau;
         }
@@ -455,23 +462,33 @@ namespace WCF.API
                 {
                     phieu.TrangThai = "Đang xử lý";
                 }
-                db.SubmitChanges();
-
-                //Xóa nhân viên thực hiện cũ
-                db.tbBT_PhieuYeuCau_NhanVienThucHiens.DeleteAllOnSubmit(phieu.tbBT_PhieuYeuCau_NhanVienThucHiens);
-                db.SubmitChanges();
-
-                //Thêm nhân viên thực hiện mới
-                List<tbBT_PhieuYeuCau_NhanVienThucHien> lsNewNVTH = new List<tbBT_PhieuYeuCau_NhanVienThucHien>();
-                foreach (mBT_PhieuYeuCau_NguoiThucHien item in nth.lsNguoiThucHien)
+                db.Connection.Open();
+                db.Transaction = db.Connection.BeginTransaction();
+                try
                 {
-                    tbBT_PhieuYeuCau_NhanVienThucHien newNVTH = new tbBT_PhieuYeuCau_NhanVienThucHien();
-                    newNVTH.idPhieuYeuCau = phieu.id;
-                    newNVTH.idNguoiThucHien = item.idNhanVien;
-                    lsNewNVTH.Add(newNVTH);
+                    db.SubmitChanges();
+
+                    //Xóa nhân viên thực hiện cũ
+                    db.tbBT_PhieuYeuCau_NhanVienThucHiens.DeleteAllOnSubmit(phieu.tbBT_PhieuYeuCau_NhanVienThucHiens);
+                    db.SubmitChanges();
+
+                    //Thêm nhân viên thực hiện mới
+                    List<tbBT_PhieuYeuCau_NhanVienThucHien> lsNewNVTH = new List<tbBT_PhieuYeuCau_NhanVienThucHien>();
+                    foreach (mBT_PhieuYeuCau_NguoiThucHien item in nth.lsNguoiThucHien)
+                    {
+                        tbBT_PhieuYeuCau_NhanVienThucHien newNVTH = new tbBT_PhieuYeuCau_NhanVienThucHien();
+                        newNVTH.idPhieuYeuCau = phieu.id;
+                        newNVTH.idNguoiThucHien = item.idNhanVien;
+                        lsNewNVTH.Add(newNVTH);
+                    }
+                    db.tbBT_PhieuYeuCau_NhanVienThucHiens.InsertAllOnSubmit(lsNewNVTH);
+                    db.SubmitChanges();
+                    db.Transaction.Commit();
                 }
-                db.tbBT_PhieuYeuCau_NhanVienThucHiens.InsertAllOnSubmit(lsNewNVTH);
-                db.SubmitChanges();
+                finally
+                {
+                    db.Connection.Close();
+                }
 
                 clsFunctions.Logs(idNhanVien, "NV BT báo cáo yêu cầu BT", Log);
 

@@ -45,7 +45,8 @@ namespace SqlStandIn
         private readonly StandInConnection connection;
         internal readonly NpgsqlTransaction Inner;
         public StandInTransaction(StandInConnection connection, NpgsqlTransaction inner) { this.connection = connection; Inner = inner; }
-        protected override DbConnection DbConnection { get { return connection; } }
+        // As with SQL Server's provider, a committed or rolled back transaction has no connection.
+        protected override DbConnection DbConnection { get { return Inner.Connection == null ? null : connection; } }
         public override IsolationLevel IsolationLevel { get { return Inner.IsolationLevel; } }
         public override void Commit() { Inner.Commit(); }
         public override void Rollback() { Inner.Rollback(); }
