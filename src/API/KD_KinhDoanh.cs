@@ -139,7 +139,7 @@ namespace WCF.API
                 db.Transaction = db.Connection.BeginTransaction();
 
                 // If the service is switched off, this returns while a transaction is open and
-                // never commits or rolls it back.
+                // never commits it; the finally block releases it without committing.
                 if (!clsFunctions.WCF())
                 {
                     mReturn.Success = false;
@@ -167,6 +167,11 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 mReturn.Success = false;
                 mReturn.Message = ex.Message;
+            }
+            finally
+            {
+                if (db.Transaction != null) db.Transaction.Dispose();
+                db.Connection.Close();
             }
             return mReturn;
         }
@@ -223,6 +228,11 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 mReturn.Success = false;
                 mReturn.Message = ex.Message;
+            }
+            finally
+            {
+                if (db.Transaction != null) db.Transaction.Dispose();
+                db.Connection.Close();
             }
             return mReturn;
         }
@@ -1037,6 +1047,11 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 mReturn.Success = false;
                 mReturn.Message = ex.Message;
+            }
+            finally
+            {
+                if (db.Transaction != null) db.Transaction.Dispose();
+                db.Connection.Close();
             }
             return mReturn;
         }
