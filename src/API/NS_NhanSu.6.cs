@@ -144,7 +144,10 @@ namespace WCF.API
                     {
                         nhatKy += db.tbNS_NV_NhanViens.Where(p => p.id == n.idNguoiQuanLy).Select(p => new { NhanVien = p.MaNhanVien + " - " + p.TenNhanVien }).Single().NhanVien + " => ";
                     }
-                    nhatKy += db.tbNS_NV_NhanViens.Where(p => p.id == model.DonXinNghiPhep.idNguoiQuanLy).Select(p => new { NhanVien = p.MaNhanVien + " - " + p.TenNhanVien }).Single().NhanVien;
+                    if(model.DonXinNghiPhep.idNguoiQuanLy != null)
+                    {
+                        nhatKy += db.tbNS_NV_NhanViens.Where(p => p.id == model.DonXinNghiPhep.idNguoiQuanLy).Select(p => new { NhanVien = p.MaNhanVien + " - " + p.TenNhanVien }).Single().NhanVien;
+                    }
                 }
                 // Fields are assigned only after the log text is built, because the log reads the
                 // old values from this same row.
