@@ -137,6 +137,10 @@ namespace WCF.API
                 {
                     throw new Exception("Bạn không có quyền sửa đơn nghỉ phép giùm người khác.");
                 }
+                if (tt.idNhanVien != tb.idNhanVien && tt.idNhanVien != Convert.ToInt32(idNguoiCapNhat) && clsBaoMat.Quyen_Sua(db, Convert.ToInt32(idNguoiCapNhat), "Views.NhanSu.ucNV_NghiPhep")==false)
+                {
+                    throw new Exception("Bạn không có quyền sửa đơn nghỉ phép giùm người khác.");
+                }
                 if (Convert.ToDouble(tt.SoNgay) % 1 != 0 && Convert.ToDouble(tt.SoNgay) % 0.5 != 0)
                 {
                     throw new Exception("Kiểm tra lại số ngày nghỉ.");
