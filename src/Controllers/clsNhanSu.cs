@@ -400,6 +400,8 @@ namespace WCF.Controllers
                 else
                 {
                     edate = Convert.ToDateTime(NghiViec);
+                    if (edate.Year < NamThongKe) return 0;
+                    if (edate.Year > NamThongKe) return TinhPhepNam(NamThongKe, NgayHienTai, VaoTD, "");
                     if (sdate.Year < edate.Year) //Vào trước
                     {
                         // In the leaving year, the month of leaving is not earned, unlike the
