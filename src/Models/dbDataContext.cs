@@ -19,7 +19,7 @@ namespace WCF.Models
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 
 		/// <summary>
-		/// Connects with the static kn string rather than the configuration file. Because kn is a
+		/// Connects with the static kn string, which is first read from the configuration file. Because kn is a
 		/// public mutable static, assigning it changes the target for every later call.
 		/// </summary>
 		public static dbDataContext New()
@@ -706,10 +706,16 @@ namespace WCF.Models
 		}
 
         /// <summary>
-        /// Connection Timeout is in seconds, so an unreachable server makes New() fail after about
-        /// 3 seconds instead of the default 15.
+        /// Read from the QuanLyTrangTraiConnectionString entry of the configuration file; null if
+        /// that entry is absent.
         /// </summary>
-        public static string kn = "server=192.168.19.40;database=QuanLyTrangTrai;user id = user_QuanLyTrangTrai;password=<password>;Connection Timeout=3";
+        public static string kn = ReadKn();
+
+        private static string ReadKn()
+        {
+            var entry = global::System.Configuration.ConfigurationManager.ConnectionStrings["QuanLyTrangTraiConnectionString"];
+            return entry == null ? null : entry.ConnectionString;
+        }
 
 	}
 
