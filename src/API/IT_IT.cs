@@ -248,6 +248,10 @@ namespace WCF.API
                 tb.Success = false;
                 tb.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
             return tb;
         }
 
@@ -286,6 +290,10 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 tb.Success = false;
                 tb.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
             return tb;
         }

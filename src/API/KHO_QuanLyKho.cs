@@ -206,6 +206,10 @@ namespace WCF.API
                 dt.Success = false;
                 dt.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
 
             return dt;
         }
@@ -280,6 +284,10 @@ namespace WCF.API
 
                 dt.Success = false;
                 dt.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
 
             return dt;
@@ -360,6 +368,10 @@ namespace WCF.API
 
                 dt.Success = false;
                 dt.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
 
             return dt;
@@ -468,6 +480,10 @@ namespace WCF.API
 
                 dt.Success = false;
                 dt.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
 
             return dt;
@@ -586,6 +602,10 @@ namespace WCF.API
 
                 dt.Success = false;
                 dt.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
 
             return dt;
@@ -899,6 +919,10 @@ namespace WCF.API
                 dt.Success = false;
                 dt.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
 
             return dt;
         }
@@ -978,6 +1002,10 @@ namespace WCF.API
 
                 dt.Success = false;
                 dt.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
 
             return dt;
@@ -1061,6 +1089,10 @@ namespace WCF.API
                 dt.Success = false;
                 dt.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
 
             return dt;
         }
@@ -1140,6 +1172,10 @@ namespace WCF.API
 
                 dt.Success = false;
                 dt.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
 
             return dt;
@@ -1241,6 +1277,10 @@ namespace WCF.API
 
                 dt.Success = false;
                 dt.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
 
             return dt;

@@ -402,6 +402,10 @@ namespace WCF.API
                 eModel.Success = false;
                 eModel.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
             return eModel;
         }
 
@@ -444,6 +448,10 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 eModel.Success = false;
                 eModel.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
             return eModel;
         }
@@ -754,6 +762,10 @@ namespace WCF.API
                 eModel.Success = false;
                 eModel.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
             return eModel;
         }
 
@@ -807,6 +819,10 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 eModel.Success = false;
                 eModel.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
             return eModel;
         }
@@ -1288,6 +1304,10 @@ namespace WCF.API
                 eModel.Success = false;
                 eModel.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
             return eModel;
         }
 
@@ -1330,6 +1350,10 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 eModel.Success = false;
                 eModel.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
             return eModel;
         }
@@ -1607,6 +1631,10 @@ namespace WCF.API
                 eModel.Success = false;
                 eModel.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
             return eModel;
         }
 
@@ -1660,6 +1688,10 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 eModel.Success = false;
                 eModel.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
             return eModel;
         }

@@ -414,6 +414,10 @@ namespace WCF.API
                 new_mHT_Success.Success = false;
                 new_mHT_Success.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
             return new_mHT_Success;
         }
         public mHT_Success PhieuYeuCauMuaHang_SuaPhieu(mMH_PhieuYeuCauMuaHang_CapNhat model)
@@ -449,6 +453,10 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 new_mHT_Success.Success = false;
                 new_mHT_Success.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
             return new_mHT_Success;
         }

@@ -132,6 +132,10 @@ namespace WCF.API
                 output.Success = false;
                 output.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
 
             return output;
         }

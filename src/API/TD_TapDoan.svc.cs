@@ -126,6 +126,10 @@ namespace WCF.API
                 rs.Success = false;
                 rs.Message = ex.Message;
             }
+            finally
+            {
+                db.Connection.Close();
+            }
             return rs;
         }
         public mHT_Success PhieuXuat_SuaPhieu(mTD_PhieuXuat_CapNhat model)
@@ -167,6 +171,10 @@ namespace WCF.API
                 db.Transaction.Rollback();
                 rs.Success = false;
                 rs.Message = ex.Message;
+            }
+            finally
+            {
+                db.Connection.Close();
             }
             return rs;
         }
