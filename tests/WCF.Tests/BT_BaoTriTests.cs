@@ -48,6 +48,9 @@ namespace WCF.Tests
             Assert.False((bool)Post("BT_BaoTri", "DuyetPhieuYeuCau_NTH/" + nguoiYeuCau + "/" + phieu, nth)["Success"]);
             var bc = Post("BT_BaoTri", "DuyetPhieuYeuCau_NTH/" + thucHien + "/" + phieu, nth);
             Assert.True((bool)bc["Success"], (string)bc["Message"]);
+            // A report without its list of executors changes nothing.
+            Assert.False((bool)Post("BT_BaoTri", "DuyetPhieuYeuCau_NTH/" + thucHien + "/" + phieu, new { CachThucHien = "Thay dây", DaHoanThanh = false, ThoiGianThucHien = 1 })["Success"]);
+            Assert.Equal(thucHien, Db.Scalar("SELECT idNguoiThucHien FROM tbBT_PhieuYeuCau_NhanVienThucHien WHERE idPhieuYeuCau = @p0", phieu));
             Assert.Equal("Thay bóng", Db.Scalar("SELECT CachThucHien FROM tbBT_PhieuYeuCau WHERE id = @p0", phieu));
 
             var hoan = Get("BT_BaoTri", "HoanDuyetPhieuYeuCau/" + truongBT + "/" + phieu);

@@ -32,6 +32,14 @@ namespace WCF.Tests
         }
 
         [Fact]
+        public void ThemPhieu_MoiLanGoiTraLaiKetNoi()
+        {
+            // More calls than the connection pool holds all still reach the database.
+            for (int i = 0; i < 110; i++)
+                Assert.Equal("Sai tên đăng nhập hoặc mật khẩu.", (string)Post("KD_KinhDoanh", "PhieuXuatHang_ThemPhieu", new { checkLogin = Login("X") })["Message"]);
+        }
+
+        [Fact]
         public void Phieu_TaoSuaXoa_DanhSach_ThongTin_DuyetVaHoan_SuaSauDuyet()
         {
             var tao = Post("KD_KinhDoanh", "PhieuXuatHang_ThongTinTaoPhieu", new { checkLogin = Login("NV01") });

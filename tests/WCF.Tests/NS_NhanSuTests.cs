@@ -69,6 +69,10 @@ namespace WCF.Tests
             int id = (int)Db.Scalar("SELECT id FROM tbNS_NV_NghiPhep");
             Assert.True((bool)Post("NS_NhanSu", "SuaDonXinNghiPhep/" + nhanVien + "/" + id, Don(id, "Nghỉ bù"))["Success"]);
             Assert.Equal("Nghỉ bù", Db.Scalar("SELECT HinhThuc FROM tbNS_NV_NghiPhep"));
+            // Moving the request to another employee needs edit permission.
+            var choNguoiKhac = JObject.FromObject(Don(id, "Nghỉ bù"));
+            choNguoiKhac["idNhanVien"] = quanLy;
+            Assert.Equal("Bạn không có quyền sửa đơn nghỉ phép giùm người khác.", (string)Post("NS_NhanSu", "SuaDonXinNghiPhep/" + nhanVien + "/" + id, choNguoiKhac)["Message"]);
 
             var ds = Get("NS_NhanSu", "lsDonXinNghiPhep/" + quanLy + "/20261201/20261231");
             Assert.Equal("Nguyễn Văn A", (string)ds["lsDonXinNghiPhep"].Single()["TenNhanVien"]);
