@@ -19,8 +19,8 @@ namespace WCF.Models
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 
 		/// <summary>
-		/// Connects with the static kn string, which is first read from the configuration file. Because kn is a
-		/// public mutable static, assigning it changes the target for every later call.
+		/// Connects with the static kn string, which is first read from the configuration file.
+		/// Because kn is a public mutable static, assigning it changes the target for every later call.
 		/// </summary>
 		public static dbDataContext New()
 		{
