@@ -744,7 +744,7 @@ namespace WCF.API
                     _ctu.DuongDanTapTin = @"\" + "KT_YeuCauThanhToan" + @"\" + phieu.ThuMuc + @"\" + _tenTapTin;
                     ls.Add(_ctu);
                     byte[] _tapTin = Convert.FromBase64String(item.TapTinBase64);
-                    File.WriteAllBytes(path + _tenTapTin, _tapTin);
+                    File.WriteAllBytes(clsKeToan.KiemTraDuongDan(path, path + _tenTapTin), _tapTin);
                     _noiDung += "\r\n" + _tenTapTin;
                 }
 
@@ -1613,7 +1613,7 @@ namespace WCF.API
                     _ctu.DuongDanTapTin = @"\" + "KT_DeNghiTamUng" + @"\" + phieu.ThuMuc + @"\" + _tenTapTin;
                     ls.Add(_ctu);
                     byte[] _tapTin = Convert.FromBase64String(item.TapTinBase64);
-                    File.WriteAllBytes(path + _tenTapTin, _tapTin);
+                    File.WriteAllBytes(clsKeToan.KiemTraDuongDan(path, path + _tenTapTin), _tapTin);
                     _noiDung += "\r\n" + _tenTapTin;
                 }
 

@@ -299,7 +299,7 @@ namespace WCF.Controllers
         /// sibling such as "\KT_YeuCauThanhToanX". The comparison ignores case. The input string is
         /// returned unchanged, not the normalised one.
         /// </summary>
-        private static string KiemTraDuongDan(string thuMucGoc, string duongDan)
+        public static string KiemTraDuongDan(string thuMucGoc, string duongDan)
         {
             string goc = Path.GetFullPath(thuMucGoc.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string day = Path.GetFullPath(duongDan.Replace('\\', Path.DirectorySeparatorChar));

@@ -79,6 +79,9 @@ namespace WCF.Tests
             // A re-upload of the same name is found under its stored (unaccented) name.
             Assert.Equal("Lỗi trùng tên tập tin đinh kèm: Hóa đơn 1.pdf", (string)Post("KT_KeToan", "PhieuYeuCauThanhToan_ThemDinhKem", new { checkLogin = Login("NV01"), idPhieu = id, lsDinhKem = new[] { TapTin("Hóa đơn 1.pdf") } })["Message"]);
             Thanh(Post("KT_KeToan", "PhieuYeuCauThanhToan_ThemDinhKem", new { checkLogin = Login("NV01"), idPhieu = id, lsDinhKem = new[] { TapTin("Phiếu giao.jpg") } }));
+            // A name that climbs out of the request's folder is refused, and nothing is written outside it.
+            Assert.False((bool)Post("KT_KeToan", "PhieuYeuCauThanhToan_ThemDinhKem", new { checkLogin = Login("NV01"), idPhieu = id, lsDinhKem = new[] { TapTin("x/../../Ngoai.pdf") } })["Success"]);
+            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "Ngoai.pdf")));
             int idGiao = (int)Db.Scalar("SELECT id FROM tbKT_PhieuYeuCauThanhToan_ChungTu WHERE DuongDanTapTin LIKE '%Phieu_giao.jpg'");
             string giao = (string)Db.Scalar("SELECT DuongDanTapTin FROM tbKT_PhieuYeuCauThanhToan_ChungTu WHERE id = @p0", idGiao);
             Assert.True(File.Exists(DuongDan(giao)));
@@ -124,6 +127,8 @@ namespace WCF.Tests
             Assert.Equal("Lỗi trùng tên tập tin đinh kèm: Kế hoạch.docx", (string)Post("KT_KeToan", "PhieuDeNghiTamUng_ThemDinhKem", new { checkLogin = Login("NV01"), idPhieu = id, lsDinhKem = new[] { TapTin("Kế hoạch.docx") } })["Message"]);
             // Accounting, with the edit right on the screen, may attach to another's request and remove it.
             Thanh(Post("KT_KeToan", "PhieuDeNghiTamUng_ThemDinhKem", new { checkLogin = Login("KT"), idPhieu = id, lsDinhKem = new[] { TapTin("Vé.pdf") } }));
+            Assert.False((bool)Post("KT_KeToan", "PhieuDeNghiTamUng_ThemDinhKem", new { checkLogin = Login("KT"), idPhieu = id, lsDinhKem = new[] { TapTin("x/../../Ngoai.pdf") } })["Success"]);
+            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "Ngoai.pdf")));
             int idVe = (int)Db.Scalar("SELECT id FROM tbKT_PhieuDeNghiTamUng_ChungTu WHERE DuongDanTapTin LIKE '%Ve.pdf'");
             Assert.Equal("Xóa đính kèm DNTU thành công: " + id + "_Ve.pdf",
                 (string)Post("KT_KeToan", "PhieuDeNghiTamUng_XoaDinhKem", new { checkLogin = Login("KT"), idPhieu = id, idChiTietDinhKem = idVe })["Message"]);
