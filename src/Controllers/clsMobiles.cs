@@ -22,16 +22,15 @@ namespace WCF.Controllers
         #region Notification
 
         /// <summary>
-        /// Message parts are held in static fields between SendNotiMobile and the Noti thread, so
-        /// two sends close together can overwrite each other's values before the first thread reads
-        /// them.
+        /// Message parts are built in per-thread fields by SendNotiMobile and handed to the Noti
+        /// thread as its start argument, so two sends close together keep their own values.
         /// </summary>
-        private static string _noti_alltokens;
-        private static string _noti_token;
-        private static string _noti_Loai;
-        private static string _noti_idLoai;
-        private static string _noti_TieuDe;
-        private static string _noti_NoiDung;
+        [ThreadStatic] private static string _noti_alltokens;
+        [ThreadStatic] private static string _noti_token;
+        [ThreadStatic] private static string _noti_Loai;
+        [ThreadStatic] private static string _noti_idLoai;
+        [ThreadStatic] private static string _noti_TieuDe;
+        [ThreadStatic] private static string _noti_NoiDung;
 
         /// <summary>
         /// Returns every registered device token as a quoted, comma-separated list ready to go
@@ -122,13 +121,14 @@ namespace WCF.Controllers
         }
 
         /// <summary>
-        /// Runs on its own thread and reads the static fields, so they must be set before the
-        /// thread starts.
+        /// Runs on its own thread and takes the message parts from its start argument.
         /// </summary>
-        public static void Noti()
+        public static void Noti(object giaTri)
         {
             try
             {
+                string[] g = (string[])giaTri;
+                _noti_alltokens = g[0]; _noti_token = g[1]; _noti_Loai = g[2]; _noti_idLoai = g[3]; _noti_TieuDe = g[4]; _noti_NoiDung = g[5];
 
                 //Xóa tất cả các token đã đăng ký topic
                 string json = "{\"to\": \"/topics/FarmSolveto\",\"registration_tokens\":[" + _noti_alltokens + "]}";
@@ -143,7 +143,7 @@ namespace WCF.Controllers
                 CallAPINoti(ConfigurationManager.AppSettings["Noti_BatchAdd"], json);
 
                 //Noti
-                json = "{\"to\":\"/topics/FarmSolveto\",\"data\":{\"loai\":\"" + _noti_Loai + "\",\"id\":" + _noti_idLoai + "},\"notification\":{\"title\":\"" + _noti_TieuDe + "\",\"body\":\"" + _noti_NoiDung + "\",\"image\": \"\"}}";
+                json = "{\"to\":\"/topics/FarmSolveto\",\"data\":{\"loai\":\"" + _noti_Loai + "\",\"id\":" + _noti_idLoai + "},\"notification\":{\"title\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(_noti_TieuDe) + "\",\"body\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(_noti_NoiDung) + "\",\"image\": \"\"}}";
                 CallAPINoti(ConfigurationManager.AppSettings["Noti_Send"], json);
                 
                 //Hủy đăng ký người nhận khỏi topic
@@ -154,7 +154,8 @@ namespace WCF.Controllers
             }
             catch (Exception)
             {
-                throw;
+                // Nothing waits for this thread: a failed send is dropped, as an exception left
+                // unhandled here would end the process.
             }
         }
 
@@ -224,7 +225,7 @@ namespace WCF.Controllers
                 Thread thNoti = new Thread(Noti);
                 // Sending runs on a separate thread so the caller does not wait for the four HTTP
                 // calls; failures there are not reported back.
-                thNoti.Start();
+                thNoti.Start(new string[] { _noti_alltokens, _noti_token, _noti_Loai, _noti_idLoai, _noti_TieuDe, _noti_NoiDung });
             }
             catch (Exception)
             {
@@ -301,7 +302,7 @@ namespace WCF.Controllers
 
                 //Gửi thông báo
                 Thread thNoti = new Thread(Noti);
-                thNoti.Start();
+                thNoti.Start(new string[] { _noti_alltokens, _noti_token, _noti_Loai, _noti_idLoai, _noti_TieuDe, _noti_NoiDung });
             }
             catch (Exception)
             {

@@ -40,9 +40,15 @@ namespace WCF.Tests
             Assert.False((bool)Get("BT_BaoTri", "DuyetPhieuYeuCau_TBP/" + truongBT + "/" + phieu)["Success"]);
             Assert.False((bool)Post("BT_BaoTri", "DuyetPhieuYeuCau_TBPBT/" + truongBT + "/" + phieu, PhanCong())["Success"]);
             Assert.True((bool)Get("BT_BaoTri", "DuyetPhieuYeuCau_TBP/" + truongBoPhan + "/" + phieu)["Success"]);
+            // The executor's notice carries the request's text as written, backslash and line break included.
+            string token = "tok-" + System.Guid.NewGuid();
+            Db.Exec("INSERT INTO tbBM_HT_Setting (id, GiaTri1) VALUES ('SendNoti_BT_PhieuYeuCau', '1')");
+            Db.Exec("INSERT INTO tbAPI_HT_ThietBiDangNhap (idNhanVien, Token) VALUES (@p0, @p1)", thucHien, token);
+            Db.Exec("UPDATE tbBT_PhieuYeuCau SET NoiDungYeuCau = @p0 WHERE id = @p1", "Đèn kho 1\\2 hỏng\nthay gấp", phieu);
             var bt = Post("BT_BaoTri", "DuyetPhieuYeuCau_TBPBT/" + truongBT + "/" + phieu, PhanCong());
             Assert.True((bool)bt["Success"], (string)bt["Message"]);
             Assert.Equal(thucHien, Db.Scalar("SELECT idTruongNhomThucHien FROM tbBT_PhieuYeuCau WHERE id = @p0", phieu));
+            Assert.Equal("Người Yêu Cầu, 10/12/2026, Đèn kho 1\\2 hỏng\nthay gấp", (string)TinDaGui(token)["notification"]["body"]);
 
             var nth = new { CachThucHien = "Thay bóng", DaHoanThanh = true, ThoiGianThucHien = 2, lsNguoiThucHien = new[] { new { idNhanVien = thucHien, TenNhanVien = "Thợ Điện" } } };
             Assert.False((bool)Post("BT_BaoTri", "DuyetPhieuYeuCau_NTH/" + nguoiYeuCau + "/" + phieu, nth)["Success"]);

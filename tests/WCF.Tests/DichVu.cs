@@ -125,6 +125,23 @@ namespace WCF.Tests
         /// <summary>Asserts that an answer reports success, showing its message otherwise.</summary>
         protected static void Thanh(JToken r) { Assert.True((bool)r["Success"], (string)r["Message"] ?? (string)r["Error"]); }
 
+        /// <summary>
+        /// The last message that reached a device token. The send runs on its own thread; the push
+        /// stand-in (stubs/PushStandIn) lists what it delivered.
+        /// </summary>
+        protected static JToken TinDaGui(string token)
+        {
+            var daGui = new Uri(new Uri(System.Configuration.ConfigurationManager.AppSettings["Noti_Send"]), "/messages");
+            JToken tin = null;
+            for (int i = 0; i < 50 && tin == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                tin = JArray.Parse(new WebClient { Encoding = Encoding.UTF8 }.DownloadString(daGui)).LastOrDefault(m => m["tokens"].Any(t => (string)t == token));
+            }
+            Assert.NotNull(tin);
+            return tin;
+        }
+
         protected JToken Post(string service, string operation, object body)
         {
             var content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");

@@ -120,15 +120,7 @@ namespace WCF.Tests
             Assert.True((bool)Post("HT_HeThong", "AddToken", new { checkLogin = Login("QL01"), Token = token })["Success"]);
             Assert.True((bool)Post("NS_NhanSu", "DonXinNghiPhep_Them", new { checkLogin = Login("NV01"), DonXinNghiPhep = Don() })["Success"]);
 
-            // The send runs on its own thread; the push stand-in (stubs/PushStandIn) lists what it delivered.
-            var daGui = new System.Uri(new System.Uri(System.Configuration.ConfigurationManager.AppSettings["Noti_Send"]), "/messages");
-            JToken tin = null;
-            for (int i = 0; i < 50 && tin == null; i++)
-            {
-                System.Threading.Thread.Sleep(100);
-                tin = JArray.Parse(new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(daGui)).LastOrDefault(m => m["tokens"].Any(t => (string)t == token));
-            }
-            Assert.NotNull(tin);
+            var tin = TinDaGui(token);
             Assert.Equal(new[] { token }, tin["tokens"].Select(t => (string)t));
             Assert.Equal("Xin nghỉ phép: Nguyễn Văn A", (string)tin["notification"]["title"]);
             Assert.Equal("Từ ngày: 21/12/2026 đến: 22/12/2026", (string)tin["notification"]["body"]);
