@@ -165,8 +165,8 @@ namespace WCF.API
                 db.Connection.Open();
                 db.Transaction = db.Connection.BeginTransaction();
 
-                // The transaction is already open here, so this early return leaves it neither
-                // committed nor rolled back.
+                // The transaction is already open here; on this early return the finally below
+                // closes the connection, which rolls it back.
                 if (!clsFunctions.WCF())
                 {
                     dt.Success = false;
