@@ -122,11 +122,11 @@ namespace WCF.API
                 // If idKho matches no warehouse, SingleOrDefault returns null and reading MaKho
                 // throws. The catch below then reports this as a failed response.
                 var MaKho = db.tbKho_DM_Khos.Where(p => p.id == model.idKho).SingleOrDefault().MaKho;
-                // Only slips from the current two-digit server year whose code contains this
+                // Only slips from the current two-digit server year whose code ends with this
                 // warehouse's MaKho are considered, so numbering starts again at 000001 each year
                 // and for each warehouse. The descending string sort finds the highest number
                 // because the sequence is zero-padded to six digits.
-                var pn = db.tbKho_HH_NhapKhos.Where(p => p.MaPhieu.StartsWith("PNK" + Y) && p.MaPhieu.Contains(MaKho)).OrderByDescending(p => p.MaPhieu).FirstOrDefault();
+                var pn = db.tbKho_HH_NhapKhos.Where(p => p.MaPhieu.StartsWith("PNK" + Y) && p.MaPhieu.EndsWith("-" + MaKho)).OrderByDescending(p => p.MaPhieu).FirstOrDefault();
                 if (pn == null)
                 {
                     // This is the first slip of the year for this warehouse.
@@ -849,7 +849,7 @@ namespace WCF.API
                 var MaKho = db.tbKho_DM_Khos.Where(p => p.id == model.idKho).SingleOrDefault().MaKho;
                 // Issue slips are numbered separately from receipt slips but follow the same
                 // per-year, per-warehouse rule.
-                var pn = db.tbKho_HH_XuatKhos.Where(p => p.MaPhieu.StartsWith("PXK" + Y) && p.MaPhieu.Contains(MaKho)).OrderByDescending(p => p.MaPhieu).FirstOrDefault();
+                var pn = db.tbKho_HH_XuatKhos.Where(p => p.MaPhieu.StartsWith("PXK" + Y) && p.MaPhieu.EndsWith("-" + MaKho)).OrderByDescending(p => p.MaPhieu).FirstOrDefault();
                 if (pn == null)
                 {
                     dt.MaPhieu = "PXK" + Y + "-000001-" + MaKho;

@@ -55,6 +55,10 @@ namespace WCF.Tests
             Assert.Equal("PNK" + System.DateTime.Now.ToString("yy") + "-000001-K01", ma);
 
             int id = ThemPhieuNhap(1, ma, "2026/03/05");
+            // A warehouse whose code begins with K01 numbers its slips on its own.
+            Db.Exec("INSERT INTO tbKho_DM_Kho (MaKho, TenKho, PhanLoai) VALUES ('K011', 'Kho Mười Một', 'VT')");
+            ThemPhieuNhap(4, ma.Replace("000001-K01", "000007-K011"), "2026/05/05");
+            Assert.Equal(ma.Replace("000001", "000002"), (string)Kho("PhieuNhapKho_TaoMaPhieu", new { checkLogin = Login("NV01"), idKho = 1 })["MaPhieu"]);
             Assert.False((bool)Kho("PhieuNhapKho_ThemPhieu", new { checkLogin = Login("NV01"), MaPhieu = ma, NgayNhap = "2026/03/05", idThuKho = thuKho, idNguoiDatHang = thuKho, idKho = 1 })["Success"]);
             Thanh(Kho("PhieuNhapKho_SuaPhieu", new { checkLogin = Login("NV01"), idPhieuNhapKho = id, NgayNhap = "2026/03/06", idThuKho = thuKho, idNguoiDatHang = thuKho }));
             int dong = ThemDongNhap(id, 10, 5);
@@ -90,6 +94,9 @@ namespace WCF.Tests
             Assert.Equal("PXK" + System.DateTime.Now.ToString("yy") + "-000001-K01", ma);
 
             int id = ThemPhieuXuat(1, ma, "2026/03/20");
+            Db.Exec("INSERT INTO tbKho_DM_Kho (MaKho, TenKho, PhanLoai) VALUES ('K011', 'Kho Mười Một', 'VT')");
+            ThemPhieuXuat(4, ma.Replace("000001-K01", "000007-K011"), "2026/05/05");
+            Assert.Equal(ma.Replace("000001", "000002"), (string)Kho("PhieuXuatKho_TaoMaPhieu", new { checkLogin = Login("NV01"), idKho = 1 })["MaPhieu"]);
             Thanh(Kho("PhieuXuatKho_SuaPhieu", new { checkLogin = Login("NV01"), idPhieuXuatKho = id, NgayXuat = "2026/03/21", idThuKho = thuKho, idTruongBoPhan = thuKho, NguoiNhan = "Trại 2" }));
             // A stock-out line draws only on a stock-in line of the same warehouse.
             Assert.Equal("Kho xuất và kho nhập khác nhau,", (string)Kho("PhieuXuatKho_ThemChiTietPhieu", ChiTietXuat(0, id, nhapKhoHai, 1))["Message"]);
