@@ -2014,6 +2014,10 @@ namespace WCF.API
                     {
                         throw new Exception("Tài khoản này không có quyền duyệt phiếu");
                     }
+                    if (phieu.TruongBoPhan_NgayDuyet == null)
+                    {
+                        throw new Exception("Duyệt phiếu theo thứ tự: Trưởng bộ phận => Kế toán");
+                    }
                     phieu.KeToan_NgayDuyet = DateTime.Now;
                 }
                 db.SubmitChanges();

@@ -145,8 +145,9 @@ namespace WCF.Tests
             Thanh(Post("KT_KeToan", "PhieuDeNghiTamUng_DuyetPhieu", new { checkLogin = Login("TBP"), idPhieu = id, BoPhanDuyet = "TruongBoPhan" }));
             Thanh(Post("KT_KeToan", "PhieuDeNghiTamUng_HoanDuyetPhieu", new { checkLogin = Login("TBP"), idPhieu = id }));
 
-            // The link routes name the approver by id.
+            // The link routes name the approver by id, and keep the same order.
             Assert.Equal("Tài khoản này không có quyền duyệt phiếu", (string)Get("KT_KeToan", "DuyetPhieuDNTU/" + keToan + "/" + id + "/TruongBoPhan")["Message"]);
+            Assert.Equal("Duyệt phiếu theo thứ tự: Trưởng bộ phận => Kế toán", (string)Get("KT_KeToan", "DuyetPhieuDNTU/" + keToan + "/" + id + "/KeToan")["Message"]);
             Thanh(Get("KT_KeToan", "DuyetPhieuDNTU/" + truongBoPhan + "/" + id + "/TruongBoPhan"));
             Thanh(Get("KT_KeToan", "DuyetPhieuDNTU/" + keToan + "/" + id + "/KeToan"));
             Assert.Equal(1L, Db.Scalar("SELECT count(*) FROM tbBM_HT_Log WHERE ThaoTac = 'Duyệt PDNTU' AND idNhanVien = @p0", keToan));
